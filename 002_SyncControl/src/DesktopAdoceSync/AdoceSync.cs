@@ -7,7 +7,7 @@ namespace DesktopAdoceSync
 	/// into a short and pass every other argument through unchanged.
 	/// </summary>
 	public class AdoceSync
-	{  [DllImport(" C:\\Program Files\\Microsoft ActiveSync\\adofiltr.dll", EntryPoint = " DEVICETODESKTOP")]                                                    
+	{  [DllImport("C:\\Program Files\\Microsoft ActiveSync\\adofiltr.dll", EntryPoint = "DEVICETODESKTOP")]                                                    
         private static extern int DEVICETODESKTOP(string DesktopLocation,         // Location of Desktop File 
                  string TableList,             // Comma Seperated Tables 
                  bool Sync,                    // Do not Allow Pending Records 
@@ -17,7 +17,7 @@ namespace DesktopAdoceSync
     /// <summary>
     /// This import has the same signature as the one above; only the direction of the copy differs.
     /// </summary>
-    [DllImport(" C:\\Program Files\\Microsoft ActiveSync\\adofiltr.dll", EntryPoint = " DESKTOPTODEVICE")]                           
+    [DllImport("C:\\Program Files\\Microsoft ActiveSync\\adofiltr.dll", EntryPoint = "DESKTOPTODEVICE")]                           
         private static extern int DESKTOPTODEVICE(string DesktopLocation,         // Location of Desktop File 
                  string TableList,             // Comma Seperated Tables 
                  bool Sync,                    // Do not Allow Pending Records 
