@@ -1,0 +1,688 @@
+// Stand-in for the Janus GridEX grid, written from its callers in 001_ConstructionManager: a
+// DataGridView over a DataView of the bound table, driven by the grid's XML layout.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+
+namespace Janus.Windows.GridEX
+{
+	public enum View { TableView, CardView }
+	public enum EditMode { Standard, EditOn, EditOff }
+	public enum RowType { Record, FilterRow, NewRecord, GroupHeader, TotalRow }
+	public enum AggregateFunction { None, Sum, Count, Average, Min, Max }
+	public enum ConditionOperator { Equal, NotEqual, GreaterThan, GreaterThanOrEqualTo, LessThan, LessThanOrEqualTo }
+	public enum InheritableBoolean { Default, True, False }
+	public enum BorderStyle { None, Flat, Sunken, Raised, RaisedLight, SunkenLight3D }
+	public enum Appearance { Standard, Flat, Raised }
+	public enum ButtonAppearance { Regular, Flat }
+	public enum GridLines { Default, None, Horizontal, Vertical, Both }
+	public enum GroupTotals { Default, Never, ExpandedGroup, Always }
+	public enum ThemedArea { None, All }
+	public enum VisualStyle { Standard, Office, Office2003, VS2005 }
+
+	public delegate void RowLoadEventHandler(object sender, RowLoadEventArgs e);
+	public delegate void RowActionEventHandler(object sender, RowActionEventArgs e);
+	public delegate void RowActionCancelEventHandler(object sender, RowActionCancelEventArgs e);
+	public delegate void GetNewRowEventHandler(object sender, GetNewRowEventArgs e);
+	public delegate void SizingColumnEventHandler(object sender, SizingColumnEventArgs e);
+
+	public class RowLoadEventArgs : EventArgs { public GridEXRow Row; public RowLoadEventArgs(GridEXRow row) { Row = row; } }
+	public class RowActionEventArgs : EventArgs { public GridEXRow Row; public RowActionEventArgs(GridEXRow row) { Row = row; } }
+	public class RowActionCancelEventArgs : CancelEventArgs { public GridEXRow Row; public RowActionCancelEventArgs(GridEXRow row) { Row = row; } }
+	public class GetNewRowEventArgs : EventArgs { public GridEXRow NewRow; public GetNewRowEventArgs(GridEXRow row) { NewRow = row; } }
+	public class SizingColumnEventArgs : CancelEventArgs { public GridEXColumn Column; public SizingColumnEventArgs(GridEXColumn column) { Column = column; } }
+
+	/// <summary>Keeps the colours and fonts that the designer sets; the stand-in draws with the defaults.</summary>
+	public class GridEXFormatStyle
+	{
+		public Color BackColor, BackColorGradient, ForeColor, ControlColor, ControlTextColor, ScrollBarColor, WindowTextColor;
+		public Font Font;
+		public Appearance Appearance;
+		public ButtonAppearance ButtonAppearance;
+	}
+
+	public class GridEXLayout
+	{
+		public string LayoutString;
+		internal GridEX Grid;
+		/// <summary>Keeps the grid's current columns, child tables and drop-downs in this layout.</summary>
+		public void Update() { if (Grid != null) LayoutString = Grid.WriteLayout().ToString(); }
+	}
+
+	public class GridEXFilterCondition
+	{
+		public GridEXColumn Column; public ConditionOperator ConditionOperator; public object Value1;
+		public GridEXFilterCondition(GridEXColumn column, ConditionOperator conditionOperator, object value1)
+		{ Column = column; ConditionOperator = conditionOperator; Value1 = value1; }
+
+		internal bool Matches(DataRow row)
+		{
+			object value = row[Column.DataMember];
+			if (value == DBNull.Value || Value1 == null) return false;
+			int compared = Comparer.Default.Compare(value, Convert.ChangeType(Value1, value.GetType(), CultureInfo.InvariantCulture));
+			switch (ConditionOperator)
+			{
+				case ConditionOperator.Equal: return compared == 0;
+				case ConditionOperator.NotEqual: return compared != 0;
+				case ConditionOperator.GreaterThan: return compared > 0;
+				case ConditionOperator.GreaterThanOrEqualTo: return compared >= 0;
+				case ConditionOperator.LessThan: return compared < 0;
+				default: return compared <= 0;
+			}
+		}
+	}
+
+	public class GridEXColumn
+	{
+		public string Key, Caption, DataMember, FormatString;
+		public bool Visible = true, Bound = true;
+		public int Width = 80, DropDownIndex = -1;
+		public GridEXTable Table;
+		public GridEXDropDown DropDown
+		{
+			get { GridEX grid = Table == null ? null : Table.Grid; return grid != null && DropDownIndex >= 0 && DropDownIndex < grid.DropDowns.Count ? grid.DropDowns[DropDownIndex] : null; }
+		}
+
+		internal string Format(object value)
+		{
+			if (value == null || value == DBNull.Value) return "";
+			GridEXDropDown dropDown = DropDown;
+			if (dropDown != null) return dropDown.DisplayText(value);
+			return string.IsNullOrEmpty(FormatString) ? Convert.ToString(value) : string.Format("{0:" + FormatString + "}", value);
+		}
+	}
+
+	public class GridEXColumnCollection : IEnumerable
+	{
+		internal readonly List<GridEXColumn> List = new List<GridEXColumn>();
+		public int Count { get { return List.Count; } }
+		public GridEXColumn this[int index] { get { return List[index]; } }
+		public GridEXColumn this[string key] { get { return List.FirstOrDefault(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)); } }
+		public void Add(GridEXColumn column) { List.Add(column); }
+		public IEnumerator GetEnumerator() { return List.GetEnumerator(); }
+	}
+
+	public class GridEXTable
+	{
+		public string Key, Caption, DataMember;
+		public GridEXTable ParentTable;
+		public readonly GridEXColumnCollection Columns = new GridEXColumnCollection();
+		public readonly GridEXTableCollection ChildTables = new GridEXTableCollection();
+		public GridEXFilterCondition FilterCondition;
+		internal GridEX Grid;
+		// Values of the unbound columns, kept for each record of this table.
+		internal readonly Dictionary<DataRow, Dictionary<string, object>> Unbound = new Dictionary<DataRow, Dictionary<string, object>>();
+
+		public void ApplyFilter(GridEXFilterCondition condition) { FilterCondition = condition; if (Grid != null) Grid.Bind(); }
+
+		internal DataRelation Relation
+		{
+			get { DataSet ds = Grid == null ? null : Grid.DataSet; return ds != null && ParentTable != null && ds.Relations.Contains(DataMember ?? Key) ? ds.Relations[DataMember ?? Key] : null; }
+		}
+	}
+
+	public class GridEXTableCollection : IEnumerable
+	{
+		internal readonly List<GridEXTable> List = new List<GridEXTable>();
+		public int Count { get { return List.Count; } }
+		public GridEXTable this[int index] { get { return List[index]; } }
+		public GridEXTable this[string key] { get { return List.FirstOrDefault(t => t.Key == key); } }
+		public IEnumerator GetEnumerator() { return List.GetEnumerator(); }
+	}
+
+	public class GridEXDropDown
+	{
+		public string Key, ValueMember, DisplayMember;
+		public bool ColumnAutoResize;
+		public readonly GridEXColumnCollection Columns = new GridEXColumnCollection();
+		internal DataTable Table;
+
+		public void SetDataBinding(object dataSource, string dataMember)
+		{
+			DataSet ds = dataSource as DataSet;
+			Table = ds != null ? ds.Tables[dataMember] : dataSource as DataTable;
+		}
+
+		internal string DisplayText(object value)
+		{
+			DataRow row = Find(ValueMember, value);
+			return row == null ? Convert.ToString(value) : Convert.ToString(row[DisplayMember]);
+		}
+
+		internal DataRow Find(string member, object value)
+		{
+			if (Table == null || member == null || !Table.Columns.Contains(member)) return null;
+			foreach (DataRow row in Table.Rows)
+				if (row.RowState != DataRowState.Deleted && string.Equals(Convert.ToString(row[member]), Convert.ToString(value), StringComparison.OrdinalIgnoreCase)) return row;
+			return null;
+		}
+	}
+
+	public class GridEXDropDownCollection : IEnumerable
+	{
+		internal readonly List<GridEXDropDown> List = new List<GridEXDropDown>();
+		public int Count { get { return List.Count; } }
+		public GridEXDropDown this[int index] { get { return List[index]; } }
+		public GridEXDropDown this[string key] { get { return List.First(d => d.Key == key); } }
+		public IEnumerator GetEnumerator() { return List.GetEnumerator(); }
+	}
+
+	public class GridEXCell
+	{
+		readonly GridEXRow row;
+		public readonly GridEXColumn Column;
+		internal GridEXCell(GridEXRow row, GridEXColumn column) { this.row = row; Column = column; }
+
+		public object Value
+		{
+			get
+			{
+				if (row.DataRow == null) return null;
+				if (Column.Bound && Column.DataMember != null) return row.DataRow[Column.DataMember];
+				Dictionary<string, object> values;
+				object value;
+				return Column.Table.Unbound.TryGetValue(row.DataRow, out values) && values.TryGetValue(Column.Key, out value) ? value : null;
+			}
+			set
+			{
+				if (row.DataRow == null) { Text = Convert.ToString(value); return; }
+				if (Column.Bound && Column.DataMember != null) { row.DataRow[Column.DataMember] = value ?? DBNull.Value; return; }
+				Dictionary<string, object> values;
+				if (!Column.Table.Unbound.TryGetValue(row.DataRow, out values)) Column.Table.Unbound[row.DataRow] = values = new Dictionary<string, object>();
+				values[Column.Key] = value;
+			}
+		}
+
+		public string Text
+		{
+			get { string text; return row.Texts.TryGetValue(Column.Key, out text) ? text : Column.Format(Value); }
+			set { row.Texts[Column.Key] = value; }
+		}
+
+		public string ToolTipText
+		{
+			get { string text; return row.Grid.ToolTips.TryGetValue(Tuple.Create(row.DataRow, Column.Key), out text) ? text : null; }
+			set { if (row.DataRow != null) row.Grid.ToolTips[Tuple.Create(row.DataRow, Column.Key)] = value; }
+		}
+	}
+
+	public class GridEXCellCollection : IEnumerable
+	{
+		readonly GridEXRow row;
+		internal GridEXCellCollection(GridEXRow row) { this.row = row; }
+		public GridEXCell this[string key] { get { GridEXColumn column = row.Table.Columns[key]; if (column == null) throw new ArgumentException(key); return new GridEXCell(row, column); } }
+		public GridEXCell this[int index] { get { return new GridEXCell(row, row.Table.Columns[index]); } }
+		public int Count { get { return row.Table.Columns.Count; } }
+		public IEnumerator GetEnumerator() { return row.Table.Columns.List.Select(c => new GridEXCell(row, c)).GetEnumerator(); }
+	}
+
+	public class GridEXRow
+	{
+		internal readonly GridEX Grid;
+		readonly DataRow dataRow;
+		readonly DataRow parentRow;
+		internal readonly Dictionary<string, string> Texts = new Dictionary<string, string>();
+		public readonly GridEXTable Table;
+		public readonly int RowIndex;
+		public readonly RowType RowType;
+
+		internal GridEXRow(GridEX grid, GridEXTable table, DataRow dataRow, DataRow parentRow, int rowIndex, RowType rowType)
+		{ Grid = grid; Table = table; this.dataRow = dataRow; this.parentRow = parentRow; RowIndex = rowIndex; RowType = rowType; }
+
+		public DataRow DataRow { get { return dataRow; } }
+		public GridEXCellCollection Cells { get { return new GridEXCellCollection(this); } }
+
+		public bool Expanded
+		{
+			get { return dataRow != null && Grid.ExpandedRows.Contains(dataRow); }
+			set { if (dataRow == null) return; if (value) Grid.ExpandedRows.Add(dataRow); else Grid.ExpandedRows.Remove(dataRow); Grid.ShowChildren(); }
+		}
+
+		public void BeginEdit() { if (dataRow != null && dataRow.RowState != DataRowState.Detached) dataRow.BeginEdit(); }
+		public void EndEdit() { if (dataRow != null && dataRow.RowState != DataRowState.Detached) dataRow.EndEdit(); }
+
+		/// <summary>For each child table: its child records, then a totals row (RowType.FilterRow).</summary>
+		public GridEXRow[] GetChildRows()
+		{
+			List<GridEXRow> rows = new List<GridEXRow>();
+			foreach (GridEXTable child in Table.ChildTables)
+			{
+				DataRelation relation = child.Relation;
+				if (relation == null || dataRow == null) continue;
+				int index = 0;
+				foreach (DataRow row in dataRow.GetChildRows(relation))
+					rows.Add(new GridEXRow(Grid, child, row, dataRow, index++, RowType.Record));
+				rows.Add(new GridEXRow(Grid, child, null, dataRow, index, RowType.FilterRow));
+			}
+			return rows.ToArray();
+		}
+
+		/// <summary>Sums the column over the records of its table that are children of the same parent row.</summary>
+		public object GetSubTotal(GridEXColumn column, AggregateFunction function)
+		{
+			DataRow parent = column.Table.ParentTable == Table ? dataRow : parentRow;
+			DataRelation relation = column.Table.Relation;
+			double sum = 0.0;
+			int index = 0;
+			foreach (DataRow row in parent.GetChildRows(relation))
+			{
+				object value = new GridEXRow(Grid, column.Table, row, parent, index++, RowType.Record).Cells[column.Key].Value;
+				if (value != null && value != DBNull.Value) sum += Convert.ToDouble(value);
+			}
+			return sum;
+		}
+	}
+
+	public class GridEX : UserControl, ISupportInitialize
+	{
+		readonly DataGridView view = new DataGridView();
+		readonly FlowLayoutPanel childPanel = new FlowLayoutPanel();
+		readonly BindingSource source = new BindingSource();
+		object dataSource;
+		string dataMember;
+		GridEXLayout designTimeLayout;
+		DataRowView pendingNew;
+		EditMode editMode;
+		internal readonly HashSet<DataRow> ExpandedRows = new HashSet<DataRow>();
+		internal readonly Dictionary<Tuple<DataRow, string>, string> ToolTips = new Dictionary<Tuple<DataRow, string>, string>();
+
+		public GridEXTable RootTable { get; private set; }
+		public readonly GridEXDropDownCollection DropDowns = new GridEXDropDownCollection();
+		public GridEXLayout CurrentLayout { get; set; }
+		public View View { get; set; }
+		public readonly GridEXFormatStyle ControlStyle = new GridEXFormatStyle();
+		public readonly GridEXFormatStyle EditorsControlStyle = new GridEXFormatStyle();
+		public readonly GridEXFormatStyle HeaderFormatStyle = new GridEXFormatStyle();
+		public readonly GridEXFormatStyle NewRowFormatStyle = new GridEXFormatStyle();
+		public readonly GridEXFormatStyle RowFormatStyle = new GridEXFormatStyle();
+		public readonly GridEXFormatStyle TableHeaderFormatStyle = new GridEXFormatStyle();
+		public bool AutoEdit { get; set; }
+		public ImageList ExternalImageList { get; set; }
+		public Color FlatBorderColor { get; set; }
+		public Color GridLineColor { get; set; }
+		public Color TreeLineColor { get; set; }
+		public int FrozenColumns { get; set; }
+		public GridLines GridLines { get; set; }
+		public bool GroupByBoxVisible { get; set; }
+		public GroupTotals GroupTotals { get; set; }
+		public bool Hierarchical { get; set; }
+		public bool RecordNavigator { get; set; }
+		public ThemedArea ThemedAreas { get; set; }
+		public bool TreeLines { get; set; }
+		public VisualStyle VisualStyle { get; set; }
+		public InheritableBoolean AllowEdit { get; set; }
+		public InheritableBoolean AllowDelete { get; set; }
+		public InheritableBoolean AllowAddNew { get; set; }
+		public new BorderStyle BorderStyle { get; set; }
+		public bool CardHeaders { get; set; }
+		public bool ColumnAutoResize { get; set; }
+
+		public event RowLoadEventHandler FormattingRow;
+		public event RowActionEventHandler RowDoubleClick;
+		public event GetNewRowEventHandler GetNewRow;
+		public event EventHandler RecordAdded;
+		public event SizingColumnEventHandler SizingColumn;
+		public event RowActionCancelEventHandler ExpandingRow;
+		public event EventHandler Scroll;
+		public event CancelEventHandler CurrentLayoutChanging;
+
+		public GridEX()
+		{
+			RootTable = new GridEXTable { Grid = this };
+			view.Dock = DockStyle.Fill;
+			view.AutoGenerateColumns = false;
+			view.AllowUserToAddRows = false;
+			view.RowHeadersWidth = 24;
+			view.DataSource = source;
+			childPanel.Dock = DockStyle.Bottom;
+			childPanel.Height = 120;
+			childPanel.Visible = false;
+			childPanel.AutoScroll = true;
+			Controls.Add(view);
+			Controls.Add(childPanel);
+			view.CellFormatting += ViewCellFormatting;
+			view.CellParsing += ViewCellParsing;
+			view.CellToolTipTextNeeded += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) e.ToolTipText = GetRow(e.RowIndex).Cells[(string)view.Columns[e.ColumnIndex].Tag].ToolTipText ?? ""; };
+			view.RowPrePaint += (s, e) => { if (FormattingRow != null && e.RowIndex < source.Count) FormattingRow(this, new RowLoadEventArgs(GetRow(e.RowIndex))); };
+			view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && RowDoubleClick != null) RowDoubleClick(this, new RowActionEventArgs(GetRow(e.RowIndex))); };
+			view.ColumnWidthChanged += (s, e) => { GridEXColumn column = RootTable.Columns[(string)e.Column.Tag]; if (column == null) return; column.Width = e.Column.Width; if (SizingColumn != null) SizingColumn(this, new SizingColumnEventArgs(column)); };
+			view.Scroll += (s, e) => { if (Scroll != null) Scroll(this, EventArgs.Empty); };
+			view.CurrentCellChanged += (s, e) => ShowChildren();
+		}
+
+		public void BeginInit() { }
+		public void EndInit() { }
+
+		public object DataSource { get { return dataSource; } set { dataSource = value; Bind(); } }
+		public string DataMember { get { return dataMember; } set { dataMember = value; Bind(); } }
+		internal DataSet DataSet { get { return dataSource as DataSet; } }
+		DataTable BoundTable { get { return DataSet != null ? (dataMember != null && DataSet.Tables.Contains(dataMember) ? DataSet.Tables[dataMember] : null) : dataSource as DataTable; } }
+
+		public GridEXLayout DesignTimeLayout
+		{
+			get { return designTimeLayout; }
+			set { designTimeLayout = value; value.Grid = this; ReadLayout(XElement.Parse(value.LayoutString)); }
+		}
+
+		// ---- layout ----
+		void ReadLayout(XElement layout)
+		{
+			RootTable = ReadTable(layout.Element("RootTable"), null);
+			DropDowns.List.Clear();
+			XElement dropDowns = layout.Element("DropDowns");
+			if (dropDowns != null)
+				foreach (XElement d in dropDowns.Elements())
+				{
+					GridEXDropDown dropDown = new GridEXDropDown { Key = (string)d.Element("Key"), ValueMember = (string)d.Element("ValueMember"), DisplayMember = (string)d.Element("DisplayMember") };
+					if (d.Element("RootTable") != null) dropDown.Columns.List.AddRange(ReadTable(d.Element("RootTable"), null).Columns.List);
+					DropDowns.List.Add(dropDown);
+				}
+			XElement viewElement = layout.Element("View");
+			if (viewElement != null) View = (View)Enum.Parse(typeof(View), viewElement.Value);
+			Bind();
+		}
+
+		GridEXTable ReadTable(XElement element, GridEXTable parent)
+		{
+			GridEXTable table = new GridEXTable { Grid = this, ParentTable = parent };
+			if (element == null) return table;
+			table.Key = (string)element.Element("Key") ?? (string)element.Attribute("ID");
+			table.Caption = (string)element.Element("Caption");
+			table.DataMember = (string)element.Element("DataMember");
+			XElement columns = element.Element("Columns");
+			if (columns != null)
+				table.Columns.List.AddRange(columns.Elements()
+					.Select(c => new GridEXColumn
+					{
+						Table = table,
+						Key = (string)c.Element("Key") ?? (string)c.Attribute("ID"),
+						Caption = (string)c.Element("Caption"),
+						DataMember = (string)c.Element("DataMember"),
+						FormatString = (string)c.Element("FormatString"),
+						Visible = (string)c.Element("Visible") != "False",
+						Bound = (string)c.Element("Bound") != "False",
+						Width = (int?)c.Element("Width") ?? 80,
+						DropDownIndex = (int?)c.Element("DropDownIndex") ?? -1,
+					})
+					.OrderBy(c => (int?)columns.Elements().First(e => ((string)e.Element("Key") ?? (string)e.Attribute("ID")) == c.Key).Element("Position") ?? 0));
+			XElement children = element.Element("ChildTables");
+			if (children != null)
+				foreach (XElement child in children.Elements()) table.ChildTables.List.Add(ReadTable(child, table));
+			return table;
+		}
+
+		internal XElement WriteLayout()
+		{
+			return new XElement("GridEXLayoutData", WriteTable("RootTable", RootTable),
+				new XElement("DropDowns", DropDowns.List.Select((d, i) => new XElement("DropDown" + i,
+					new XElement("RootTable", new XElement("Columns", d.Columns.List.Select((c, j) => WriteColumn("Column" + j, c)))),
+					new XElement("Key", d.Key), new XElement("DisplayMember", d.DisplayMember), new XElement("ValueMember", d.ValueMember)))),
+				new XElement("View", View));
+		}
+
+		XElement WriteTable(string name, GridEXTable table)
+		{
+			return new XElement(name, new XAttribute("ID", table.Key ?? ""),
+				new XElement("Caption", table.Caption), new XElement("Key", table.Key), new XElement("DataMember", table.DataMember),
+				new XElement("Columns", table.Columns.List.Select((c, i) => WriteColumn("Column" + i, c))),
+				new XElement("ChildTables", table.ChildTables.List.Select((t, i) => WriteTable("Table" + i, t))));
+		}
+
+		static XElement WriteColumn(string name, GridEXColumn c)
+		{
+			return new XElement(name, new XAttribute("ID", c.Key), new XElement("Key", c.Key), new XElement("Caption", c.Caption),
+				c.DataMember == null ? null : new XElement("DataMember", c.DataMember), c.FormatString == null ? null : new XElement("FormatString", c.FormatString),
+				new XElement("Visible", c.Visible ? "True" : "False"), new XElement("Bound", c.Bound ? "True" : "False"),
+				new XElement("Width", c.Width), new XElement("DropDownIndex", c.DropDownIndex));
+		}
+
+		public void SaveLayoutFile(Stream stream) { WriteLayout().Save(stream); }
+
+		public void LoadLayoutFile(Stream stream)
+		{
+			CancelEventArgs e = new CancelEventArgs();
+			if (CurrentLayoutChanging != null) CurrentLayoutChanging(this, e);
+			if (e.Cancel) return;
+			List<GridEXDropDown> bound = DropDowns.List.ToList();
+			ReadLayout(XElement.Load(stream));
+			foreach (GridEXDropDown dropDown in DropDowns.List)
+			{
+				GridEXDropDown old = bound.FirstOrDefault(d => d.Key == dropDown.Key);
+				if (old != null) dropDown.Table = old.Table;
+			}
+		}
+
+		// ---- binding and display ----
+		internal void Bind()
+		{
+			DataTable table = BoundTable;
+			RootTable.Grid = this;
+			if (table != null && RootTable.Columns.Count == 0)
+				foreach (DataColumn dc in table.Columns)
+					RootTable.Columns.Add(new GridEXColumn { Table = RootTable, Key = dc.ColumnName, Caption = dc.Caption, DataMember = dc.ColumnName });
+			view.Columns.Clear();
+			foreach (GridEXColumn column in RootTable.Columns)
+			{
+				DataGridViewTextBoxColumn dgc = new DataGridViewTextBoxColumn { HeaderText = column.Caption ?? column.Key, Name = column.Key, Tag = column.Key, Width = Math.Max(column.Width, 20), Visible = column.Visible };
+				if (column.Bound && table != null && column.DataMember != null && table.Columns.Contains(column.DataMember)) dgc.DataPropertyName = table.Columns[column.DataMember].ColumnName;
+				else dgc.ReadOnly = true;
+				view.Columns.Add(dgc);
+			}
+			if (table == null) { source.DataSource = null; return; }
+			DataView dataView = new DataView(table);
+			if (RootTable.FilterCondition != null)
+			{
+				GridEXFilterCondition condition = RootTable.FilterCondition;
+				dataView.RowFilter = string.Join(" OR ", table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && condition.Matches(r))
+					.Select(r => "(" + string.Join(" AND ", table.PrimaryKey.Select(k => "[" + k.ColumnName + "] = " + Convert.ToString(r[k], CultureInfo.InvariantCulture))) + ")"));
+				if (dataView.RowFilter == "") dataView.RowFilter = "1 = 0";
+			}
+			source.DataSource = dataView;
+		}
+
+		void ViewCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+		{
+			if (e.RowIndex < 0 || e.RowIndex >= source.Count) return;
+			GridEXCell cell = GetRow(e.RowIndex).Cells[(string)view.Columns[e.ColumnIndex].Tag];
+			e.Value = cell.Text;
+			e.FormattingApplied = true;
+		}
+
+		void ViewCellParsing(object sender, DataGridViewCellParsingEventArgs e)
+		{
+			GridEXColumn column = RootTable.Columns[(string)view.Columns[e.ColumnIndex].Tag];
+			GridEXDropDown dropDown = column.DropDown;
+			DataRow match = dropDown == null ? null : dropDown.Find(dropDown.DisplayMember, e.Value);
+			if (match != null) { e.Value = match[dropDown.ValueMember]; e.ParsingApplied = true; }
+		}
+
+		/// <summary>Shows the child records of the current row while it is expanded.</summary>
+		internal void ShowChildren()
+		{
+			GridEXRow row = GetRow();
+			childPanel.Controls.Clear();
+			childPanel.Visible = row != null && row.Expanded && RootTable.ChildTables.Count > 0;
+			if (!childPanel.Visible) return;
+			foreach (GridEXTable child in RootTable.ChildTables)
+				if (child.Relation != null)
+					childPanel.Controls.Add(new DataGridView { Width = 320, Height = 100, ReadOnly = true, AllowUserToAddRows = false, DataSource = ((DataRowView)source.Current).CreateChildView(child.Relation) });
+		}
+
+		public new void Refresh() { view.Refresh(); ShowChildren(); base.Refresh(); }
+
+		// ---- rows ----
+		public GridEXRow[] GetRows()
+		{
+			return Enumerable.Range(0, source.Count).Select(i => GetRow(i)).ToArray();
+		}
+
+		public GridEXRow GetRow(int position)
+		{
+			if (position < 0 || position >= source.Count) return null;
+			return new GridEXRow(this, RootTable, ((DataRowView)source[position]).Row, null, position, ((DataRowView)source[position]).IsNew ? RowType.NewRecord : RowType.Record);
+		}
+
+		public GridEXRow GetRow() { return GetRow(source.Position); }
+
+		public GridEXRow GetRow(object dataRow)
+		{
+			DataRow row = dataRow is DataRowView ? ((DataRowView)dataRow).Row : dataRow as DataRow;
+			for (int i = 0; i < source.Count; i++)
+				if (((DataRowView)source[i]).Row == row) return GetRow(i);
+			return null;
+		}
+
+		public int Row
+		{
+			get { return source.Position; }
+			set { if (value >= 0 && value < source.Count) { source.Position = value; SelectRow(value); } }
+		}
+
+		public void MoveTo(GridEXRow row) { if (row != null) Row = row.RowIndex; }
+
+		void SelectRow(int index)
+		{
+			if (index < view.Rows.Count && view.Columns.Count > 0)
+			{
+				DataGridViewColumn first = view.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
+				if (first != null) view.CurrentCell = view[first.Index, index];
+			}
+		}
+
+		public int Col
+		{
+			get { return view.CurrentCell == null ? -1 : view.CurrentCell.ColumnIndex; }
+			set { if (view.CurrentRow != null && value >= 0 && value < view.Columns.Count && view.Columns[value].Visible) view.CurrentCell = view[value, view.CurrentRow.Index]; }
+		}
+
+		/// <summary>Starts a new record as the current row and raises GetNewRow; RecordAdded follows once it is in the table.</summary>
+		public void MoveToNewRecord()
+		{
+			if (BoundTable == null) return;
+			UpdateData();
+			pendingNew = (DataRowView)source.AddNew();
+			BoundTable.RowChanged -= NewRowChanged;
+			BoundTable.RowChanged += NewRowChanged;
+			SelectRow(source.Position);
+			if (GetNewRow != null) GetNewRow(this, new GetNewRowEventArgs(GetRow()));
+		}
+
+		void NewRowChanged(object sender, DataRowChangeEventArgs e)
+		{
+			if (pendingNew == null || e.Row != pendingNew.Row || e.Action != DataRowAction.Add) return;
+			pendingNew = null;
+			if (RecordAdded != null) RecordAdded(this, EventArgs.Empty);
+		}
+
+		public object GetValue(string columnKey)
+		{
+			GridEXRow row = GetRow();
+			object value = row == null ? null : row.Cells[columnKey].Value;
+			return value == DBNull.Value ? null : value;
+		}
+
+		public void SetValue(string columnKey, object value)
+		{
+			GridEXRow row = GetRow();
+			if (row != null) row.Cells[columnKey].Value = value;
+			view.InvalidateRow(source.Position);
+		}
+
+		/// <summary>Commits the pending edit into the DataSet.</summary>
+		public void UpdateData()
+		{
+			if (view.IsCurrentCellInEditMode) view.EndEdit();
+			source.EndEdit();
+		}
+
+		public void CancelCurrentEdit()
+		{
+			view.CancelEdit();
+			source.CancelEdit();
+			pendingNew = null;
+		}
+
+		public void Delete()
+		{
+			if (source.Current == null) return;
+			if (pendingNew != null) { CancelCurrentEdit(); return; }
+			source.RemoveCurrent();
+		}
+
+		public EditMode EditMode
+		{
+			get { return editMode; }
+			set { editMode = value; if (value == EditMode.EditOn && view.CurrentCell != null) view.BeginEdit(true); else if (value == EditMode.EditOff) view.EndEdit(); }
+		}
+
+		public TextBox EditTextBox
+		{
+			get { if (!view.IsCurrentCellInEditMode && view.CurrentCell != null) view.BeginEdit(false); return view.EditingControl as TextBox ?? new TextBox(); }
+		}
+
+		public void ExpandRecords() { SetExpanded(true); }
+		public void CollapseRecords() { SetExpanded(false); }
+
+		void SetExpanded(bool expanded)
+		{
+			foreach (GridEXRow row in GetRows())
+			{
+				RowActionCancelEventArgs e = new RowActionCancelEventArgs(row);
+				if (expanded && ExpandingRow != null) ExpandingRow(this, e);
+				if (!e.Cancel) row.Expanded = expanded;
+			}
+		}
+
+		public Rectangle GetCellBounds(int rowIndex, GridEXColumn column)
+		{
+			int columnIndex = view.Columns.Contains(column.Key) && column.Table == RootTable ? view.Columns[column.Key].Index : -1;
+			if (columnIndex < 0 || rowIndex < 0 || rowIndex >= view.Rows.Count) return Rectangle.Empty;
+			Rectangle cell = view.GetCellDisplayRectangle(columnIndex, rowIndex, false);
+			return new Rectangle(view.Left + cell.Left, view.Top + cell.Top, cell.Width, cell.Height);
+		}
+
+		public new void Invalidate(Rectangle rect) { view.Invalidate(rect); }
+	}
+
+	/// <summary>Prints the grid's visible columns and its rows, one line a record.</summary>
+	public class GridEXPrintDocument : System.Drawing.Printing.PrintDocument
+	{
+		public GridEX GridEX;
+		int next;
+
+		protected override void OnBeginPrint(System.Drawing.Printing.PrintEventArgs e) { next = 0; base.OnBeginPrint(e); }
+
+		protected override void OnPrintPage(System.Drawing.Printing.PrintPageEventArgs e)
+		{
+			base.OnPrintPage(e);
+			if (GridEX == null) return;
+			GridEXColumn[] columns = GridEX.RootTable.Columns.List.Where(c => c.Visible).ToArray();
+			GridEXRow[] rows = GridEX.GetRows();
+			using (Font font = new Font(FontFamily.GenericSansSerif, 8f))
+			{
+				float y = e.MarginBounds.Top, width = (float)e.MarginBounds.Width / Math.Max(columns.Length, 1);
+				Func<Func<GridEXColumn, string>, float, float> line = (text, top) =>
+				{
+					for (int i = 0; i < columns.Length; i++)
+						e.Graphics.DrawString(text(columns[i]), font, Brushes.Black, new RectangleF(e.MarginBounds.Left + i * width, top, width, font.Height));
+					return top + font.Height + 2;
+				};
+				y = line(c => c.Caption ?? c.Key, y);
+				while (next < rows.Length && y + font.Height < e.MarginBounds.Bottom)
+				{
+					GridEXRow row = rows[next++];
+					y = line(c => row.Cells[c.Key].Text, y);
+				}
+			}
+			e.HasMorePages = next < rows.Length;
+		}
+	}
+}
