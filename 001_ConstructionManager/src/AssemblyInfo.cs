@@ -21,4 +21,3 @@ using System.Runtime.CompilerServices;
 //      Revision
 //
 [assembly: AssemblyVersion("3.0.2242.21346")]
-[assembly: AssemblyKeyFile("../jaldara.pfx")]

@@ -6,9 +6,6 @@ using System.Diagnostics;
 using Janus.Windows.GridEX;
 using Janus.Windows.Schedule;
 using Janus.Windows.TimeLine;
-using detection;
-using License;
-using SyncConfiguration;
 
 
 namespace ConstructionManager

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using Janus.Windows.GridEX;
-using Janus.Windows.EditControls;
 using System.Runtime;
 
 namespace ConstructionManager

@@ -11,7 +11,6 @@ using Janus.Windows.GridEX;
 using Janus.Windows.ExplorerBar;
 using Janus.Windows.Schedule;
 using Janus.Windows.TimeLine;
-using MyDatabase;
 
 namespace ConstructionManager
 {

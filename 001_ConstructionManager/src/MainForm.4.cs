@@ -11,7 +11,6 @@ using System.Xml.Schema;
 using System.Xml.XPath;
 
 using Janus.Windows.GridEX;
-using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.UI;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.Schedule;

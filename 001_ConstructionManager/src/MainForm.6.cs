@@ -10,17 +10,11 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Janus.Windows.ExplorerBar;
 using Janus.Windows.GridEX;
-using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.Schedule;
 using Janus.Windows.TimeLine;
 using Janus.Windows.UI;
 using Janus.Windows.UI.CommandBars;
 using Janus.Windows.UI.Dock;
-using Janus.Windows.UI.Tab;
-using Syncronization;
-using Syncronization.ConstructionManager;
-using ConstructionManager.Windows.Usercontrols;
-using ConstructionManager.Windows.ChildForms;
 
 namespace ConstructionManager {
   public partial class MainForm : Form {

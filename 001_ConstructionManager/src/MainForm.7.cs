@@ -7,7 +7,6 @@ using Janus.Windows.GridEX;
 using Janus.Windows.Schedule;
 using Janus.Windows.UI;
 using Janus.Windows.UI.Dock;
-using Janus.Windows.UI.Tab;
 using Janus.Windows.UI.CommandBars;
 using System.Data.OleDb;
 using System.Collections.Generic;

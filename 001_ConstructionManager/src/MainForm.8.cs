@@ -343,6 +343,10 @@ namespace ConstructionManager
 					// loaded its data does not write over the stored database or layouts.
 					bCloseBeforeOpen = true;
 					this.Close();
+					// Nothing may pump messages after the close (DoCalcs calls DoEvents), or the
+					// quit message that ends the program is lost, so this branch ends here.
+					splashscreen.Hide();
+					return;
 				}
 				else
 				{
@@ -355,7 +359,7 @@ namespace ConstructionManager
 					uipNavigatorBar.SelectedPanel = uipTodayBar;
 				}
 
-				// DoCalcs runs on both branches, and it also starts the recalculation timer.
+				// DoCalcs runs after a successful load, and it also starts the recalculation timer.
 				DoCalcs();
 				splashscreen.Hide();
 			}
