@@ -356,6 +356,8 @@ namespace ConstructionManager
 					// the Today panel is selected last.
 					LoadGrids();
 					dsFactory.LoadDatabaseSync();
+					// The data is loaded, so closing the window saves it from now on.
+					bCloseBeforeOpen = false;
 					uipNavigatorBar.SelectedPanel = uipTodayBar;
 				}
 
@@ -404,7 +406,7 @@ namespace ConstructionManager
 			ContractsGrid.UpdateData();
 			ProposalGrid.UpdateData();
 
-			// Database and layouts are saved only when the form got past the licence check.
+			// Database and layouts are saved only when the data was loaded, past the licence check.
 			if (bCloseBeforeOpen == false)
 			{
 				StatusBar.Panels[0].Text = "Saving Database...";

@@ -12,8 +12,8 @@ namespace ConstructionManager
         PersistWindowState m_windowState;
 		internal System.Windows.Forms.ImageList smallimageList;
 		/// <summary>
-		/// Starts as true, so any check on this flag sees true until some code in the class sets it
-		/// to false.
+		/// Starts as true, so closing saves nothing until MainForm_Load has loaded the data and
+		/// cleared it.
 		/// </summary>
 		private bool bCloseBeforeOpen = true;
         private Janus.Windows.UI.Dock.UIPanelInnerContainer uipProjectsContainer;

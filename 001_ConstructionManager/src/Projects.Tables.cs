@@ -112,7 +112,11 @@ namespace ConstructionManager
 			internal ConManDeliverablesDataTable() : base("ConManDeliverables", "DeliverableKey", "ProjectKey", typeof(int), "ContractorKey", typeof(int),
 				"Description", typeof(string), "Stage", typeof(int), "Status", typeof(int), "Priority", typeof(int), "Task", typeof(int),
 				"StartDate", typeof(DateTime), "DueDate", typeof(DateTime), "PredKey", typeof(int), "Milestone", typeof(int),
-				"ExpectedCost", typeof(double), "ActualCost", typeof(double)) { }
+				"ExpectedCost", typeof(double), "ActualCost", typeof(double))
+			{
+				// Milestone is a yes/no check box, never null: the grids read it as an int.
+				Columns["Milestone"].DefaultValue = 0;
+			}
 			internal ConManDeliverablesDataTable(DataTable table) : base(table) { }
 		}
 

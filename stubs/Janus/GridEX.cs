@@ -63,20 +63,14 @@ namespace Janus.Windows.GridEX
 		public GridEXFilterCondition(GridEXColumn column, ConditionOperator conditionOperator, object value1)
 		{ Column = column; ConditionOperator = conditionOperator; Value1 = value1; }
 
-		internal bool Matches(DataRow row)
+		/// <summary>The condition as a DataView row filter, so it keeps applying as the rows change.</summary>
+		internal string Expression()
 		{
-			object value = row[Column.DataMember];
-			if (value == DBNull.Value || Value1 == null) return false;
-			int compared = Comparer.Default.Compare(value, Convert.ChangeType(Value1, value.GetType(), CultureInfo.InvariantCulture));
-			switch (ConditionOperator)
-			{
-				case ConditionOperator.Equal: return compared == 0;
-				case ConditionOperator.NotEqual: return compared != 0;
-				case ConditionOperator.GreaterThan: return compared > 0;
-				case ConditionOperator.GreaterThanOrEqualTo: return compared >= 0;
-				case ConditionOperator.LessThan: return compared < 0;
-				default: return compared <= 0;
-			}
+			string[] operators = { "=", "<>", ">", ">=", "<", "<=" };
+			string literal = Value1 is DateTime ? "#" + ((DateTime)Value1).ToString("MM/dd/yyyy HH:mm:ss", CultureInfo.InvariantCulture) + "#"
+				: Value1 is string ? "'" + ((string)Value1).Replace("'", "''") + "'"
+				: Convert.ToString(Value1, CultureInfo.InvariantCulture);
+			return "[" + Column.DataMember + "] " + operators[(int)ConditionOperator] + " " + literal;
 		}
 	}
 
@@ -465,6 +459,7 @@ namespace Janus.Windows.GridEX
 		{
 			DataTable table = BoundTable;
 			RootTable.Grid = this;
+			if (RootTable.Key == null) RootTable.Key = dataMember;
 			if (table != null && RootTable.Columns.Count == 0)
 				foreach (DataColumn dc in table.Columns)
 					RootTable.Columns.Add(new GridEXColumn { Table = RootTable, Key = dc.ColumnName, Caption = dc.Caption, DataMember = dc.ColumnName });
@@ -477,15 +472,8 @@ namespace Janus.Windows.GridEX
 				view.Columns.Add(dgc);
 			}
 			if (table == null) { source.DataSource = null; return; }
-			DataView dataView = new DataView(table);
-			if (RootTable.FilterCondition != null)
-			{
-				GridEXFilterCondition condition = RootTable.FilterCondition;
-				dataView.RowFilter = string.Join(" OR ", table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && condition.Matches(r))
-					.Select(r => "(" + string.Join(" AND ", table.PrimaryKey.Select(k => "[" + k.ColumnName + "] = " + Convert.ToString(r[k], CultureInfo.InvariantCulture))) + ")"));
-				if (dataView.RowFilter == "") dataView.RowFilter = "1 = 0";
-			}
-			source.DataSource = dataView;
+			source.DataSource = new DataView(table);
+			source.Filter = RootTable.FilterCondition == null ? null : RootTable.FilterCondition.Expression();
 		}
 
 		void ViewCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -568,10 +556,11 @@ namespace Janus.Windows.GridEX
 		{
 			if (BoundTable == null) return;
 			UpdateData();
-			pendingNew = (DataRowView)source.AddNew();
+			pendingNew = ((DataView)source.DataSource).AddNew();
 			BoundTable.RowChanged -= NewRowChanged;
 			BoundTable.RowChanged += NewRowChanged;
-			SelectRow(source.Position);
+			source.Position = source.Count - 1;
+			SelectRow(source.Count - 1);
 			if (GetNewRow != null) GetNewRow(this, new GetNewRowEventArgs(GetRow()));
 		}
 

@@ -284,7 +284,7 @@ namespace Janus.Windows.UI.CommandBars
 		{
 			UICommand root = CommandManager == null ? instance : CommandManager.Commands[instance.Key] ?? instance;
 			if (root.CommandType == CommandType.Separator) return new ToolStripSeparator();
-			string text = instance.Text ?? root.Text;
+			string text = instance.Text = instance.Text ?? root.Text;
 			Image image = BarImages != null && root.ImageIndex >= 0 && root.ImageIndex < BarImages.Images.Count ? BarImages.Images[root.ImageIndex] : null;
 			ToolStripItem item;
 			if (menu || root.Commands.Count > 0)
