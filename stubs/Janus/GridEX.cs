@@ -114,6 +114,8 @@ namespace Janus.Windows.GridEX
 		internal GridEX Grid;
 		// Values of the unbound columns, kept for each record of this table.
 		internal readonly Dictionary<DataRow, Dictionary<string, object>> Unbound = new Dictionary<DataRow, Dictionary<string, object>>();
+		// Texts written into cells: a record's under its row, a totals row's under its parent row.
+		internal readonly Dictionary<DataRow, Dictionary<string, string>> Texts = new Dictionary<DataRow, Dictionary<string, string>>();
 
 		public void ApplyFilter(GridEXFilterCondition condition) { FilterCondition = condition; if (Grid != null) Grid.Bind(); }
 
@@ -223,7 +225,6 @@ namespace Janus.Windows.GridEX
 		internal readonly GridEX Grid;
 		readonly DataRow dataRow;
 		readonly DataRow parentRow;
-		internal readonly Dictionary<string, string> Texts = new Dictionary<string, string>();
 		public readonly GridEXTable Table;
 		public readonly int RowIndex;
 		public readonly RowType RowType;
@@ -233,6 +234,18 @@ namespace Janus.Windows.GridEX
 
 		public DataRow DataRow { get { return dataRow; } }
 		public GridEXCellCollection Cells { get { return new GridEXCellCollection(this); } }
+
+		internal Dictionary<string, string> Texts
+		{
+			get
+			{
+				DataRow key = RowType == RowType.FilterRow ? parentRow : dataRow;
+				Dictionary<string, string> texts;
+				if (key == null) return new Dictionary<string, string>();
+				if (!Table.Texts.TryGetValue(key, out texts)) Table.Texts[key] = texts = new Dictionary<string, string>();
+				return texts;
+			}
+		}
 
 		public bool Expanded
 		{
@@ -337,7 +350,7 @@ namespace Janus.Windows.GridEX
 			view.RowHeadersWidth = 24;
 			view.DataSource = source;
 			childPanel.Dock = DockStyle.Bottom;
-			childPanel.Height = 120;
+			childPanel.Height = 160;
 			childPanel.Visible = false;
 			childPanel.AutoScroll = true;
 			Controls.Add(view);
@@ -463,17 +476,22 @@ namespace Janus.Windows.GridEX
 			if (table != null && RootTable.Columns.Count == 0)
 				foreach (DataColumn dc in table.Columns)
 					RootTable.Columns.Add(new GridEXColumn { Table = RootTable, Key = dc.ColumnName, Caption = dc.Caption, DataMember = dc.ColumnName });
-			view.Columns.Clear();
-			foreach (GridEXColumn column in RootTable.Columns)
+			AddColumns(view, RootTable, table);
+			if (table == null) { source.DataSource = null; return; }
+			source.DataSource = new DataView(table);
+			source.Filter = RootTable.FilterCondition == null ? null : RootTable.FilterCondition.Expression();
+		}
+
+		static void AddColumns(DataGridView target, GridEXTable gridTable, DataTable table)
+		{
+			target.Columns.Clear();
+			foreach (GridEXColumn column in gridTable.Columns)
 			{
 				DataGridViewTextBoxColumn dgc = new DataGridViewTextBoxColumn { HeaderText = column.Caption ?? column.Key, Name = column.Key, Tag = column.Key, Width = Math.Max(column.Width, 20), Visible = column.Visible };
 				if (column.Bound && table != null && column.DataMember != null && table.Columns.Contains(column.DataMember)) dgc.DataPropertyName = table.Columns[column.DataMember].ColumnName;
 				else dgc.ReadOnly = true;
-				view.Columns.Add(dgc);
+				target.Columns.Add(dgc);
 			}
-			if (table == null) { source.DataSource = null; return; }
-			source.DataSource = new DataView(table);
-			source.Filter = RootTable.FilterCondition == null ? null : RootTable.FilterCondition.Expression();
 		}
 
 		void ViewCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -492,16 +510,35 @@ namespace Janus.Windows.GridEX
 			if (match != null) { e.Value = match[dropDown.ValueMember]; e.ParsingApplied = true; }
 		}
 
-		/// <summary>Shows the child records of the current row while it is expanded.</summary>
+		/// <summary>Shows, while the current row is expanded, each child table's records and its totals.</summary>
 		internal void ShowChildren()
 		{
 			GridEXRow row = GetRow();
 			childPanel.Controls.Clear();
 			childPanel.Visible = row != null && row.Expanded && RootTable.ChildTables.Count > 0;
 			if (!childPanel.Visible) return;
+			DataRowView parent = (DataRowView)source.Current;
 			foreach (GridEXTable child in RootTable.ChildTables)
-				if (child.Relation != null)
-					childPanel.Controls.Add(new DataGridView { Width = 320, Height = 100, ReadOnly = true, AllowUserToAddRows = false, DataSource = ((DataRowView)source.Current).CreateChildView(child.Relation) });
+			{
+				GridEXTable shown = child;
+				if (child.Relation == null) continue;
+				DataGridView grid = new DataGridView { Width = 360, Height = 110, ReadOnly = true, AllowUserToAddRows = false, AutoGenerateColumns = false, RowHeadersVisible = false };
+				AddColumns(grid, child, child.Relation.ChildTable);
+				grid.DataSource = parent.CreateChildView(child.Relation);
+				grid.CellFormatting += (s, e) =>
+				{
+					if (e.RowIndex < 0) return;
+					DataRow record = ((DataRowView)grid.Rows[e.RowIndex].DataBoundItem).Row;
+					e.Value = new GridEXRow(this, shown, record, parent.Row, e.RowIndex, RowType.Record).Cells[(string)grid.Columns[e.ColumnIndex].Tag].Text;
+					e.FormattingApplied = true;
+				};
+				GridEXRow totals = new GridEXRow(this, child, null, parent.Row, 0, RowType.FilterRow);
+				Label caption = new Label { AutoSize = true, Text = (child.Caption ?? child.Key) + string.Concat(child.Columns.List.Where(c => totals.Texts.ContainsKey(c.Key)).Select(c => "   " + (c.Caption ?? c.Key) + ": " + totals.Texts[c.Key])) };
+				FlowLayoutPanel box = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, WrapContents = false };
+				box.Controls.Add(caption);
+				box.Controls.Add(grid);
+				childPanel.Controls.Add(box);
+			}
 		}
 
 		public new void Refresh() { view.Refresh(); ShowChildren(); base.Refresh(); }
