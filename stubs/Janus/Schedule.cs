@@ -38,12 +38,12 @@ namespace Janus.Windows
 			DataSet ds = dataSource as DataSet;
 			table = ds != null ? (dataMember != null && ds.Tables.Contains(dataMember) ? ds.Tables[dataMember] : null) : dataSource as DataTable;
 			if (table != null) { table.RowChanged += TableChanged; table.RowDeleted += TableChanged; }
-			OnDataChanged(null);
+			OnDataChanged();
 		}
 
-		void TableChanged(object sender, DataRowChangeEventArgs e) { OnDataChanged(e.Action == DataRowAction.Add ? e.Row : null); }
+		void TableChanged(object sender, DataRowChangeEventArgs e) { OnDataChanged(); }
 
-		protected virtual void OnDataChanged(DataRow added) { Invalidate(); }
+		protected virtual void OnDataChanged() { Invalidate(); }
 
 		/// <summary>The rows that have both a start and an end, with the DataRowView of each.</summary>
 		protected IEnumerable<DataRowView> Rows()

@@ -58,7 +58,6 @@ namespace Janus.Windows.TimeLine
 		TimeLineLayout layout;
 		DateTime firstDate = DateTime.Today;
 		bool dirty = true;
-		readonly HashSet<DataRow> added = new HashSet<DataRow>();
 		List<object> lines = new List<object>();
 		Dictionary<string, string> fields = new Dictionary<string, string>();
 		List<TimeLineGroup> groups = new List<TimeLineGroup>();
@@ -105,23 +104,26 @@ namespace Janus.Windows.TimeLine
 
 		internal string FieldMember(string field) { string member; return fields.TryGetValue(field, out member) ? member : field; }
 
-		protected override void OnDataChanged(DataRow row)
+		protected override void OnDataChanged()
 		{
-			if (row != null) added.Add(row);
 			dirty = true;
-			base.OnDataChanged(row);
+			base.OnDataChanged();
 		}
 
-		/// <summary>Reads the items and group rows again, raising ItemRead (ItemAdded for a new row) and FormattingGroupRow.</summary>
+		/// <summary>Reads the items and group rows again, raising ItemRead (ItemAdded for a row not yet saved) and FormattingGroupRow.</summary>
 		internal List<object> Lines()
 		{
 			if (!dirty) return lines;
 			dirty = false;
 			lines = new List<object>();
 			IEnumerable<DataRowView> rows = Rows();
-			foreach (TimeLineGroup group in groups) rows = rows.OrderBy(r => r[group.Field] as IComparable);
+			if (groups.Count > 0)
+			{
+				IOrderedEnumerable<DataRowView> ordered = rows.OrderBy(r => r[groups[0].Field] as IComparable);
+				foreach (TimeLineGroup group in groups.Skip(1)) ordered = ordered.ThenBy(r => r[group.Field] as IComparable);
+				rows = ordered;
+			}
 			AddLines(rows.ToList(), 0);
-			added.Clear();
 			return lines;
 		}
 
@@ -132,7 +134,7 @@ namespace Janus.Windows.TimeLine
 				foreach (DataRowView row in rows)
 				{
 					TimeLineItem item = new TimeLineItem(this, row) { Text = TextOf(row), StartTime = (DateTime)row[StartTimeMember], EndTime = (DateTime)row[EndTimeMember] };
-					ItemEventHandler handler = added.Contains(row.Row) ? ItemAdded : ItemRead;
+					ItemEventHandler handler = row.Row.RowState == DataRowState.Added ? ItemAdded : ItemRead;
 					if (handler != null) handler(this, new ItemEventArgs(item));
 					lines.Add(item);
 				}
