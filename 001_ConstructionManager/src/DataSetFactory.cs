@@ -17,17 +17,22 @@ namespace ConstructionManager
 		private Projects m_DataSet;
 		private string m_License;
 
-		/// <summary>Makes the DataSet ready; the database file defaults to the one beside the executable.</summary>
+		/// <summary>
+		/// Makes the DataSet ready; the database file defaults to the one beside the executable.
+		/// The DataSet is made once, so the grids bound to it show what a later load reads.
+		/// </summary>
 		public void Initialize()
 		{
 			if (DatabaseName == null)
 				DatabaseName = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "ConstructionManager.xml");
-			m_DataSet = new Projects();
+			if (m_DataSet == null)
+				m_DataSet = new Projects();
 		}
 
+		/// <summary>Lets the data go until the next Initialize and load.</summary>
 		public void UnInitialize()
 		{
-			m_DataSet = null;
+			m_DataSet.Clear();
 		}
 
 		private Projects ReadFile()

@@ -296,10 +296,8 @@ namespace ConstructionManager
                         int iKey = -1;
                         try
                         {
-                            // The contract key column is read under the name "ContractsKey" here,
-                            // which differs from the name used in the Open branch. If the cast or
-                            // lookup throws, the grid fallback below is used.
-                            iKey = (int)contractRow.Cells["ContractsKey"].Value;
+                            // If the cast or lookup throws, the grid fallback below is used.
+                            iKey = (int)contractRow.Cells["ContractKey"].Value;
                             DataRow myrow = dsFactory.GetContracts().Tables["ConManContracts"].Rows.Find(iKey);
                             myrow["FileName"] = strPath;
                             this.ContractsGrid.UpdateData();

@@ -191,7 +191,7 @@ public class DataPanelTests
 			Assert.True(customers.GetRows().All(r => r.Expanded));
 			Assert.False(projects.GetRow().Expanded);
 			window.Menu("Edit", "Collapse All");
-			Assert.False(customers.GetRows().Any(r => r.Expanded));
+			Assert.DoesNotContain(customers.GetRows(), r => r.Expanded);
 
 			window.Menu("Edit", "Select Cell");
 			Assert.Equal(EditMode.EditOn, customers.EditMode);

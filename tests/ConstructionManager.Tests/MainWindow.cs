@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -70,14 +71,23 @@ public class MainWindow : IDisposable
 		Application.DoEvents();
 	}
 
-	/// <summary>Answers the modal dialogs that the action opens, each with the answer for its type, and runs the action.</summary>
+	/// <summary>
+	/// Runs the action, answering each modal dialog that it opens with answer, which tells
+	/// whether it took that dialog. An answer is posted, not run inside the timer, so a dialog
+	/// that it opens in turn is answered too.
+	/// </summary>
 	public static void Answering(Func<Form, bool> answer, Action action)
 	{
+		HashSet<Form> taken = new HashSet<Form>();
 		Timer timer = new Timer { Interval = 100 };
 		timer.Tick += (s, e) =>
 		{
-			foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-				if (form.Modal && answer(form)) break;
+			foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.IsHandleCreated && !taken.Contains(f)).ToArray())
+			{
+				Form dialog = form;
+				taken.Add(dialog);
+				dialog.BeginInvoke((MethodInvoker)(() => { if (!answer(dialog)) taken.Remove(dialog); }));
+			}
 		};
 		timer.Start();
 		try { action(); } finally { timer.Stop(); timer.Dispose(); }

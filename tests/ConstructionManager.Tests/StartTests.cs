@@ -12,6 +12,7 @@ public class StartTests
 	{
 		string folder = Path.GetDirectoryName(Application.ExecutablePath);
 		string database = Path.Combine(folder, "ConstructionManager.xml");
+		if (Directory.Exists(Path.Combine(folder, "LayoutFile"))) Directory.Delete(Path.Combine(folder, "LayoutFile"), true);
 		DateTime written = File.Exists(database) ? File.GetLastWriteTimeUtc(database) : DateTime.MinValue;
 		int refusals = 0, activations = 0;
 		Timer answer = new Timer { Interval = 200 };
