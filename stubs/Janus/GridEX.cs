@@ -292,6 +292,7 @@ namespace Janus.Windows.GridEX
 	{
 		readonly DataGridView view = new DataGridView();
 		readonly FlowLayoutPanel childPanel = new FlowLayoutPanel();
+		readonly TableLayoutPanel cardPanel = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true, Visible = false, BackColor = Color.White };
 		readonly BindingSource source = new BindingSource();
 		object dataSource;
 		string dataMember;
@@ -304,7 +305,10 @@ namespace Janus.Windows.GridEX
 		public GridEXTable RootTable { get; private set; }
 		public readonly GridEXDropDownCollection DropDowns = new GridEXDropDownCollection();
 		public GridEXLayout CurrentLayout { get; set; }
-		public View View { get; set; }
+		View shownView;
+
+		/// <summary>TableView shows the rows; CardView shows the current record as a card of its captions and values.</summary>
+		public View View { get { return shownView; } set { shownView = value; ShowCard(); } }
 		public readonly GridEXFormatStyle ControlStyle = new GridEXFormatStyle();
 		public readonly GridEXFormatStyle EditorsControlStyle = new GridEXFormatStyle();
 		public readonly GridEXFormatStyle HeaderFormatStyle = new GridEXFormatStyle();
@@ -325,7 +329,7 @@ namespace Janus.Windows.GridEX
 		public ThemedArea ThemedAreas { get; set; }
 		public bool TreeLines { get; set; }
 		public VisualStyle VisualStyle { get; set; }
-		public InheritableBoolean AllowEdit { get; set; }
+		public InheritableBoolean AllowEdit { get { return view.ReadOnly ? InheritableBoolean.False : InheritableBoolean.True; } set { view.ReadOnly = value == InheritableBoolean.False; } }
 		public InheritableBoolean AllowDelete { get; set; }
 		public InheritableBoolean AllowAddNew { get; set; }
 		public new BorderStyle BorderStyle { get; set; }
@@ -354,6 +358,7 @@ namespace Janus.Windows.GridEX
 			childPanel.Visible = false;
 			childPanel.AutoScroll = true;
 			Controls.Add(view);
+			Controls.Add(cardPanel);
 			Controls.Add(childPanel);
 			view.CellFormatting += ViewCellFormatting;
 			view.CellParsing += ViewCellParsing;
@@ -362,7 +367,7 @@ namespace Janus.Windows.GridEX
 			view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && RowDoubleClick != null) RowDoubleClick(this, new RowActionEventArgs(GetRow(e.RowIndex))); };
 			view.ColumnWidthChanged += (s, e) => { GridEXColumn column = RootTable.Columns[(string)e.Column.Tag]; if (column == null) return; column.Width = e.Column.Width; if (SizingColumn != null) SizingColumn(this, new SizingColumnEventArgs(column)); };
 			view.Scroll += (s, e) => { if (Scroll != null) Scroll(this, EventArgs.Empty); };
-			view.CurrentCellChanged += (s, e) => ShowChildren();
+			view.CurrentCellChanged += (s, e) => { ShowChildren(); ShowCard(); };
 		}
 
 		public void BeginInit() { }
@@ -541,7 +546,21 @@ namespace Janus.Windows.GridEX
 			}
 		}
 
-		public new void Refresh() { view.Refresh(); ShowChildren(); base.Refresh(); }
+		void ShowCard()
+		{
+			GridEXRow row = View == View.CardView ? GetRow() : null;
+			view.Visible = row == null;
+			cardPanel.Visible = row != null;
+			cardPanel.Controls.Clear();
+			if (row == null) return;
+			foreach (GridEXColumn column in RootTable.Columns.List.Where(c => c.Visible))
+			{
+				cardPanel.Controls.Add(new Label { Text = column.Caption ?? column.Key, AutoSize = true, Font = new Font(Font, FontStyle.Bold) });
+				cardPanel.Controls.Add(new Label { Text = row.Cells[column.Key].Text, AutoSize = true });
+			}
+		}
+
+		public new void Refresh() { view.Refresh(); ShowChildren(); ShowCard(); base.Refresh(); }
 
 		// ---- rows ----
 		public GridEXRow[] GetRows()

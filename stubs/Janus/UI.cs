@@ -20,7 +20,7 @@ namespace Janus.Windows.UI
 	/// <summary>Keeps the colours and fonts that the designer sets; the stand-in draws with the defaults.</summary>
 	public class UIFormatStyle
 	{
-		public Color BackColor, BackColorGradient, ForeColor;
+		public Color BackColor;
 		public Font Font;
 		public TriState FontBold;
 	}
@@ -233,10 +233,9 @@ namespace Janus.Windows.UI.CommandBars
 	/// <summary>A command: a root command of the manager, or an instance of one on a bar or in a menu (same Key).</summary>
 	public class UICommand
 	{
-		public string Key, Name, Text, ToolTipText;
+		public string Key, Name, Text;
 		public int ImageIndex = -1;
 		public CommandType CommandType;
-		public bool Visible = true;
 		public readonly UICommandCollection Commands = new UICommandCollection();
 		public UICommand() { }
 		public UICommand(string key) { Key = key; }
