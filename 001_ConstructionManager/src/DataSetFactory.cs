@@ -35,9 +35,10 @@ namespace ConstructionManager
 			m_DataSet.Clear();
 		}
 
-		private Projects ReadFile()
+		/// <summary>Fills the DataSet from the file, leaving no pending changes.</summary>
+		private Projects ReadFile(Projects ds)
 		{
-			Projects ds = new Projects();
+			ds.Clear();
 			if (File.Exists(DatabaseName))
 				ds.ReadXml(DatabaseName, XmlReadMode.IgnoreSchema);
 			ds.AcceptChanges();
@@ -52,7 +53,7 @@ namespace ConstructionManager
 
 		public void RetreiveLicense()
 		{
-			DataRow row = ReadFile().ConManLicense.Rows.Cast<DataRow>().FirstOrDefault();
+			DataRow row = ReadFile(new Projects()).ConManLicense.Rows.Cast<DataRow>().FirstOrDefault();
 			m_License = row == null || row.IsNull("LicenseKey") ? null : (string)row["LicenseKey"];
 		}
 
@@ -65,7 +66,7 @@ namespace ConstructionManager
 		public void SetLicense(string key)
 		{
 			m_License = key;
-			Projects file = ReadFile();
+			Projects file = ReadFile(new Projects());
 			foreach (Projects ds in new[] { file, m_DataSet })
 			{
 				if (ds == null) continue;
@@ -78,10 +79,7 @@ namespace ConstructionManager
 
 		public void LoadDatabaseSync()
 		{
-			m_DataSet.Clear();
-			if (File.Exists(DatabaseName))
-				m_DataSet.ReadXml(DatabaseName, XmlReadMode.IgnoreSchema);
-			m_DataSet.AcceptChanges();
+			ReadFile(m_DataSet);
 		}
 
 		public void SaveDatabaseSync()

@@ -60,14 +60,6 @@ public class DataPanelTests
 		typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new DataGridViewCellEventArgs(1, row) });
 	}
 
-	static Projects Saved(MainWindow window)
-	{
-		DataSetFactory file = new DataSetFactory { DatabaseName = window.Database };
-		file.Initialize();
-		file.LoadDatabaseSync();
-		return file.GetProjects();
-	}
-
 	[Fact]
 	public void LoadShowsEveryTableWithDropDownTextsChildRowsAndTheTodayFilters()
 	{
@@ -143,15 +135,15 @@ public class DataPanelTests
 				Assert.Equal(View.TableView, grid.View);
 				Assert.Equal(RowType.NewRecord, grid.GetRow().RowType);
 				grid.UpdateData();
-				Assert.Equal(before + 1, Saved(window).Tables[panel[3]].Rows.Count);
+				Assert.Equal(before + 1, window.Saved().Tables[panel[3]].Rows.Count);
 			}
-			DataRow deliverable = Saved(window).ConManDeliverables.Rows[3];
+			DataRow deliverable = window.Saved().ConManDeliverables.Rows[3];
 			Assert.Equal(0, deliverable["ProjectKey"]);
 			Assert.Equal(0, deliverable["ContractorKey"]);
 			Assert.Equal(DateTime.Today, deliverable["StartDate"]);
 			Assert.Equal(DateTime.Today, deliverable["DueDate"]);
-			Assert.Equal(0, Saved(window).ConManLabor.Rows[2]["DeliverableKey"]);
-			Assert.Equal(0, Saved(window).ConManCustIssues.Rows[2]["CustomerKey"]);
+			Assert.Equal(0, window.Saved().ConManLabor.Rows[2]["DeliverableKey"]);
+			Assert.Equal(0, window.Saved().ConManCustIssues.Rows[2]["CustomerKey"]);
 		}
 	}
 
@@ -247,7 +239,7 @@ public class DataPanelTests
 			projects.SetValue("Name", "Smith Mansion");
 			window.Menu("File", "Save");
 			Assert.Equal("Database Saved.", window.Status(0));
-			Assert.Equal("Smith Mansion", Saved(window).ConManProjects.Rows[0]["Name"]);
+			Assert.Equal("Smith Mansion", window.Saved().ConManProjects.Rows[0]["Name"]);
 			Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "LayoutFile", "projects.gxl")));
 
 			window.Menu("File", "Exit");
@@ -262,7 +254,7 @@ public class DataPanelTests
 		{
 			window.Data.ConManProjects.Rows.Add(null, "Lee Barn");
 			window.Form.Close();
-			Assert.Equal("Lee Barn", Saved(window).ConManProjects.Rows[2]["Name"]);
+			Assert.Equal("Lee Barn", window.Saved().ConManProjects.Rows[2]["Name"]);
 		}
 	}
 

@@ -123,10 +123,7 @@ public class DocumentTests
 			MainWindow.Answering(edit("OK"), () => window.Menu("Tools", "Customize", "Stage Values"));
 			Assert.Equal("Design", stages.Rows[0]["StageDescription"]);
 			Assert.Equal("Database Saved.", window.Status(0));
-			DataSetFactory file = new DataSetFactory { DatabaseName = window.Database };
-			file.Initialize();
-			file.LoadDatabaseSync();
-			Assert.Equal("Design", file.GetProjects().ConManStageValues.Rows[0]["StageDescription"]);
+			Assert.Equal("Design", window.Saved().ConManStageValues.Rows[0]["StageDescription"]);
 		}
 	}
 

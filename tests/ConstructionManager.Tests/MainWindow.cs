@@ -41,6 +41,15 @@ public class MainWindow : IDisposable
 	}
 
 	public DataSetFactory Factory { get { return Get<DataSetFactory>("dsFactory"); } }
+
+	/// <summary>What the database file holds now.</summary>
+	public Projects Saved()
+	{
+		DataSetFactory file = new DataSetFactory { DatabaseName = Database };
+		file.Initialize();
+		file.LoadDatabaseSync();
+		return file.GetProjects();
+	}
 	public Projects Data { get { return Factory.GetProjects(); } }
 	public T Get<T>(string field) { return (T)typeof(MainForm).GetField(field, Members).GetValue(Form); }
 	public void Set(string field, object value) { typeof(MainForm).GetField(field, Members).SetValue(Form, value); }
