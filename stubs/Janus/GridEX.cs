@@ -361,7 +361,6 @@ namespace Janus.Windows.GridEX
 			Controls.Add(cardPanel);
 			Controls.Add(childPanel);
 			view.CellFormatting += ViewCellFormatting;
-			view.CellParsing += ViewCellParsing;
 			view.CellToolTipTextNeeded += (s, e) => { if (e.RowIndex >= 0 && e.ColumnIndex >= 0) e.ToolTipText = GetRow(e.RowIndex).Cells[(string)view.Columns[e.ColumnIndex].Tag].ToolTipText ?? ""; };
 			view.RowPrePaint += (s, e) => { if (FormattingRow != null && e.RowIndex < source.Count) FormattingRow(this, new RowLoadEventArgs(GetRow(e.RowIndex))); };
 			view.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0 && RowDoubleClick != null) RowDoubleClick(this, new RowActionEventArgs(GetRow(e.RowIndex))); };
@@ -483,6 +482,8 @@ namespace Janus.Windows.GridEX
 					RootTable.Columns.Add(new GridEXColumn { Table = RootTable, Key = dc.ColumnName, Caption = dc.Caption, DataMember = dc.ColumnName });
 			AddColumns(view, RootTable, table);
 			if (table == null) { source.DataSource = null; return; }
+			table.ColumnChanged -= TableColumnChanged;
+			table.ColumnChanged += TableColumnChanged;
 			source.DataSource = new DataView(table);
 			source.Filter = RootTable.FilterCondition == null ? null : RootTable.FilterCondition.Expression();
 		}
@@ -492,7 +493,8 @@ namespace Janus.Windows.GridEX
 			target.Columns.Clear();
 			foreach (GridEXColumn column in gridTable.Columns)
 			{
-				DataGridViewTextBoxColumn dgc = new DataGridViewTextBoxColumn { HeaderText = column.Caption ?? column.Key, Name = column.Key, Tag = column.Key, Width = Math.Max(column.Width, 20), Visible = column.Visible };
+				DataGridViewColumn dgc = column.DropDown == null ? new DataGridViewTextBoxColumn() : new DataGridViewColumn(new DropDownCell());
+				dgc.HeaderText = column.Caption ?? column.Key; dgc.Name = column.Key; dgc.Tag = column.Key; dgc.Width = Math.Max(column.Width, 20); dgc.Visible = column.Visible;
 				if (column.Bound && table != null && column.DataMember != null && table.Columns.Contains(column.DataMember)) dgc.DataPropertyName = table.Columns[column.DataMember].ColumnName;
 				else dgc.ReadOnly = true;
 				target.Columns.Add(dgc);
@@ -507,12 +509,33 @@ namespace Janus.Windows.GridEX
 			e.FormattingApplied = true;
 		}
 
-		void ViewCellParsing(object sender, DataGridViewCellParsingEventArgs e)
+		/// <summary>A drop-down column's cell: its editor lists the drop-down's rows by DisplayMember, and the text chosen or typed is stored as that row's ValueMember.</summary>
+		class DropDownCell : DataGridViewComboBoxCell
 		{
-			GridEXColumn column = RootTable.Columns[(string)view.Columns[e.ColumnIndex].Tag];
-			GridEXDropDown dropDown = column.DropDown;
-			DataRow match = dropDown == null ? null : dropDown.Find(dropDown.DisplayMember, e.Value);
-			if (match != null) { e.Value = match[dropDown.ValueMember]; e.ParsingApplied = true; }
+			GridEXDropDown DropDown { get { return ((GridEX)DataGridView.Parent).RootTable.Columns[(string)OwningColumn.Tag].DropDown; } }
+
+			public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+			{
+				base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+				ComboBox editor = (ComboBox)DataGridView.EditingControl;
+				editor.DropDownStyle = ComboBoxStyle.DropDown;
+				editor.Font = dataGridViewCellStyle.Font;
+				if (DropDown.Table != null) editor.Items.AddRange(DropDown.Table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted).Select(r => r[DropDown.DisplayMember]).ToArray());
+				editor.Text = Convert.ToString(initialFormattedValue);
+			}
+
+			public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+			{
+				DataRow match = DropDown.Find(DropDown.DisplayMember, formattedValue);
+				return match != null ? match[DropDown.ValueMember] : base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+			}
+		}
+
+		/// <summary>A value written into the cell being edited replaces the editor's text, so that committing the edit keeps it.</summary>
+		void TableColumnChanged(object sender, DataColumnChangeEventArgs e)
+		{
+			DataRowView current = source.Current as DataRowView;
+			if (current != null && current.Row == e.Row && view.IsCurrentCellInEditMode && view.CurrentCell.OwningColumn.DataPropertyName == e.Column.ColumnName) view.RefreshEdit();
 		}
 
 		/// <summary>Shows, while the current row is expanded, each child table's records and its totals.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -54,10 +55,33 @@ public class DataPanelTests
 		new[] { "ContractorPunchList", "uipContractorIssuesBar", "ContractorIssuesGrid", "ConManContIssues", "Contractor Issue" },
 	};
 
-	static void DoubleClick(GridEX grid, int row)
+	internal static DataGridView ViewOf(GridEX grid) { return grid.Controls.OfType<DataGridView>().First(); }
+
+	/// <summary>Presses and releases the mouse on a cell of the grid's view, as a click does.</summary>
+	internal static void Click(GridEX grid, string column, int row, int clicks = 1)
 	{
-		DataGridView view = grid.Controls.OfType<DataGridView>().First();
-		typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new DataGridViewCellEventArgs(1, row) });
+		DataGridView view = ViewOf(grid);
+		Rectangle cell = view.GetCellDisplayRectangle(view.Columns[column].Index, row, false);
+		Point point = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
+		Cursor.Position = view.PointToScreen(point);
+		Raise(view, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, clicks, point.X, point.Y, 0));
+		Raise(view, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, clicks, point.X, point.Y, 0));
+		Application.DoEvents();
+	}
+
+	/// <summary>Double-clicks the row's first shown cell as the mouse does: two presses on it, then the double-click.</summary>
+	internal static void DoubleClick(GridEX grid, int row)
+	{
+		string first = ViewOf(grid).Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Name;
+		Click(grid, first, row);
+		Click(grid, first, row, 2);
+		Raise(ViewOf(grid), "OnDoubleClick", EventArgs.Empty);
+		Application.DoEvents();
+	}
+
+	static void Raise(Control control, string method, EventArgs e)
+	{
+		typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
 	}
 
 	[Fact]
@@ -144,6 +168,48 @@ public class DataPanelTests
 			Assert.Equal(DateTime.Today, deliverable["DueDate"]);
 			Assert.Equal(0, window.Saved().ConManLabor.Rows[2]["DeliverableKey"]);
 			Assert.Equal(0, window.Saved().ConManCustIssues.Rows[2]["CustomerKey"]);
+		}
+	}
+
+	[Fact]
+	public void ADropDownCellStoresTheKeyOfTheTextChosenOrTypedAndShowsTheText()
+	{
+		using (MainWindow window = new MainWindow(Fill))
+		{
+			window.Task("DeliverablesItem");
+			GridEX grid = window.Get<GridEX>("DeliverablesGrid");
+			DataGridView view = ViewOf(grid);
+			Click(grid, "Priority", 1);
+			Click(grid, "Priority", 1);
+			ComboBox editor = (ComboBox)view.EditingControl;
+			Assert.Equal(new object[] { "High", "Medium", "Low" }, editor.Items.Cast<object>());
+			editor.SelectedIndex = 2;
+			Click(grid, "Stage", 1);
+			Click(grid, "Stage", 1);
+			view.EditingControl.Text = "Finishing";
+			Click(grid, "Description", 1);
+			DataRow framing = window.Data.ConManDeliverables.Rows[1];
+			Assert.Equal(new object[] { 3, 5 }, new[] { framing["Priority"], framing["Stage"] });
+			Assert.Equal(new object[] { "Low", "Finishing" }, new[] { view["Priority", 1].FormattedValue, view["Stage", 1].FormattedValue });
+		}
+	}
+
+	[Fact]
+	public void ANewRecordThatStartsOnADropDownCellIsKeptWhenTheUserGoesOnToAnotherCell()
+	{
+		using (MainWindow window = new MainWindow(Fill))
+		{
+			window.Menu("File", "New", "Equipment");
+			GridEX grid = window.Get<GridEX>("EquipmentGrid");
+			DataGridView view = ViewOf(grid);
+			Assert.Equal("DeliverableKey", view.CurrentCell.OwningColumn.Name);
+			Assert.True(view.IsCurrentCellInEditMode);
+			Click(grid, "Description", 2);
+			Click(grid, "Description", 2);
+			view.EditingControl.Text = "Hoist";
+			window.Menu("File", "Save");
+			DataRow saved = window.Saved().ConManEquipment.Rows[2];
+			Assert.Equal(new object[] { 0, "Hoist" }, new[] { saved["DeliverableKey"], saved["Description"] });
 		}
 	}
 

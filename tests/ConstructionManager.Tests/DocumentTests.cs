@@ -64,10 +64,24 @@ public class DocumentTests
 
 			window.Task("ProposalsItem");
 			GridEX proposals = window.Get<GridEX>("ProposalGrid");
-			DataGridView view = proposals.Controls.OfType<DataGridView>().First();
-			MainWindow.Answering(d => ChooseFile(d, third), () =>
-				typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new DataGridViewCellEventArgs(1, 0) }));
+			MainWindow.Answering(d => ChooseFile(d, third), () => DataPanelTests.DoubleClick(proposals, 0));
 			Assert.Equal(third, window.Data.ConManProposals.Rows[0]["FileName"]);
+		}
+	}
+
+	[Fact]
+	public void AFileChosenOnADoubleClickOrOnBrowseAfterNewOutlastsTheCellEditorAndIsSaved()
+	{
+		using (MainWindow window = new MainWindow(DataPanelTests.Fill))
+		{
+			string first = NewFile(), second = NewFile();
+			window.Get<OpenFileDialog>("openFileDialog1").InitialDirectory = Documents;
+			window.Task("ContractsItem");
+			MainWindow.Answering(d => ChooseFile(d, first), () => DataPanelTests.DoubleClick(window.Get<GridEX>("ContractsGrid"), 1));
+			window.Menu("File", "New", "Contract");
+			MainWindow.Answering(d => ChooseFile(d, second), () => window.Menu("DocumentsCommandBar", "Browse"));
+			window.Menu("File", "Save");
+			Assert.Equal(new[] { "/tmp/contract-smith.txt", first, second }, window.Saved().ConManContracts.Rows.Cast<DataRow>().Select(r => r["FileName"]));
 		}
 	}
 
