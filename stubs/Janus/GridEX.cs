@@ -721,36 +721,18 @@ namespace Janus.Windows.GridEX
 	}
 
 	/// <summary>Prints the grid's visible columns and its rows, one line a record.</summary>
-	public class GridEXPrintDocument : System.Drawing.Printing.PrintDocument
+	public class GridEXPrintDocument : LinePrintDocument
 	{
 		public GridEX GridEX;
-		int next;
 
-		protected override void OnBeginPrint(System.Drawing.Printing.PrintEventArgs e) { next = 0; base.OnBeginPrint(e); }
+		GridEXColumn[] Columns() { return GridEX == null ? new GridEXColumn[0] : GridEX.RootTable.Columns.List.Where(c => c.Visible).ToArray(); }
 
-		protected override void OnPrintPage(System.Drawing.Printing.PrintPageEventArgs e)
+		protected override string[] Header() { return Columns().Select(c => c.Caption ?? c.Key).ToArray(); }
+
+		protected override IEnumerable<string[]> Lines()
 		{
-			base.OnPrintPage(e);
-			if (GridEX == null) return;
-			GridEXColumn[] columns = GridEX.RootTable.Columns.List.Where(c => c.Visible).ToArray();
-			GridEXRow[] rows = GridEX.GetRows();
-			using (Font font = new Font(FontFamily.GenericSansSerif, 8f))
-			{
-				float y = e.MarginBounds.Top, width = (float)e.MarginBounds.Width / Math.Max(columns.Length, 1);
-				Func<Func<GridEXColumn, string>, float, float> line = (text, top) =>
-				{
-					for (int i = 0; i < columns.Length; i++)
-						e.Graphics.DrawString(text(columns[i]), font, Brushes.Black, new RectangleF(e.MarginBounds.Left + i * width, top, width, font.Height));
-					return top + font.Height + 2;
-				};
-				y = line(c => c.Caption ?? c.Key, y);
-				while (next < rows.Length && y + font.Height < e.MarginBounds.Bottom)
-				{
-					GridEXRow row = rows[next++];
-					y = line(c => row.Cells[c.Key].Text, y);
-				}
-			}
-			e.HasMorePages = next < rows.Length;
+			GridEXColumn[] columns = Columns();
+			return GridEX == null ? new string[0][] : GridEX.GetRows().Select(row => columns.Select(c => row.Cells[c.Key].Text).ToArray());
 		}
 	}
 }

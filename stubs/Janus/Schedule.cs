@@ -63,6 +63,59 @@ namespace Janus.Windows
 		}
 	}
 
+	/// <summary>
+	/// What the stand-in's print documents share: lines of cells printed page after page under a
+	/// header line, each cell cut to its share of the width and drawn at a point, as Mono's printer
+	/// drops text drawn into a rectangle or under a clip.
+	/// </summary>
+	public abstract class LinePrintDocument : PrintDocument
+	{
+		string[][] lines;
+		int next;
+
+		/// <summary>The lines to print, each a row of cells that share the width of the page.</summary>
+		protected abstract IEnumerable<string[]> Lines();
+		/// <summary>A line printed at the top of each page, or null.</summary>
+		protected virtual string[] Header() { return null; }
+
+		protected override void OnBeginPrint(PrintEventArgs e)
+		{
+			// Mono's print preview leaves its own print controller on the document: a print that no preview shows goes to the printer again.
+			if (PrintController.IsPreview && !Application.OpenForms.OfType<PrintPreviewDialog>().Any(d => d.Visible && d.Document == this)) PrintController = new StandardPrintController();
+			lines = null;
+			next = 0;
+			base.OnBeginPrint(e);
+		}
+
+		protected override void OnPrintPage(PrintPageEventArgs e)
+		{
+			base.OnPrintPage(e);
+			if (lines == null) lines = Lines().ToArray();
+			// Mono's printer page counts in points; the page's bounds are in hundredths of an inch.
+			if (!PrintController.IsPreview) { e.Graphics.ResetTransform(); e.Graphics.ScaleTransform(0.72f, 0.72f); }
+			using (Font font = new Font(FontFamily.GenericSansSerif, 8f))
+			{
+				float y = e.MarginBounds.Top;
+				string[] header = Header();
+				if (header != null) y = PrintLine(e, font, header, y);
+				while (next < lines.Length && y + font.Height <= e.MarginBounds.Bottom) y = PrintLine(e, font, lines[next++], y);
+			}
+			e.HasMorePages = next < lines.Length;
+		}
+
+		static float PrintLine(PrintPageEventArgs e, Font font, string[] cells, float y)
+		{
+			float width = (float)e.MarginBounds.Width / cells.Length;
+			for (int i = 0; i < cells.Length; i++)
+			{
+				string text = cells[i] ?? "";
+				while (text.Length > 0 && e.Graphics.MeasureString(text, font).Width > width) text = text.Substring(0, text.Length - 1);
+				e.Graphics.DrawString(text, font, Brushes.Black, e.MarginBounds.Left + i * width, y);
+			}
+			return y + font.Height + 2;
+		}
+	}
+
 	/// <summary>A layout of fields (and groups) in the control's XML form; Update keeps the current one.</summary>
 	public class DateRangeLayout
 	{
@@ -267,31 +320,28 @@ namespace Janus.Windows.Schedule
 	}
 
 	/// <summary>Prints the schedule's visible days with the appointments in StartTime to EndTime of each.</summary>
-	public class SchedulePrintDocument : PrintDocument
+	public class SchedulePrintDocument : LinePrintDocument
 	{
 		public Schedule Schedule;
 		public TimeSpan StartTime = TimeSpan.Zero, EndTime = TimeSpan.FromHours(24);
 		public string FooterRight;
 
+		protected override IEnumerable<string[]> Lines()
+		{
+			if (Schedule == null) yield break;
+			foreach (DateTime day in Schedule.VisibleDays())
+			{
+				yield return new[] { day.ToLongDateString() };
+				foreach (ScheduleAppointment appointment in Schedule.AppointmentsFor(day).Where(a => a.EndTime >= day + StartTime && a.StartTime <= day + EndTime))
+					yield return new[] { "    " + appointment.Text };
+			}
+		}
+
 		protected override void OnPrintPage(PrintPageEventArgs e)
 		{
 			base.OnPrintPage(e);
-			if (Schedule == null) return;
-			using (Font font = new Font(FontFamily.GenericSansSerif, 9f))
-			{
-				float y = e.MarginBounds.Top;
-				foreach (DateTime day in Schedule.VisibleDays())
-				{
-					e.Graphics.DrawString(day.ToLongDateString(), font, Brushes.Black, e.MarginBounds.Left, y);
-					y += font.Height;
-					foreach (ScheduleAppointment appointment in Schedule.AppointmentsFor(day).Where(a => a.EndTime >= day + StartTime && a.StartTime <= day + EndTime))
-					{
-						e.Graphics.DrawString("    " + appointment.Text, font, Brushes.Black, e.MarginBounds.Left, y);
-						y += font.Height;
-					}
-				}
-				if (FooterRight != null) e.Graphics.DrawString(FooterRight, font, Brushes.Black, e.MarginBounds.Right - 100, e.MarginBounds.Bottom);
-			}
+			if (FooterRight != null)
+				using (Font font = new Font(FontFamily.GenericSansSerif, 8f)) e.Graphics.DrawString(FooterRight, font, Brushes.Black, e.MarginBounds.Right - 100, e.MarginBounds.Bottom);
 		}
 	}
 }

@@ -199,28 +199,20 @@ namespace Janus.Windows.TimeLine
 	}
 
 	/// <summary>Prints the timeline's items that fall between StartDate and EndDate.</summary>
-	public class TimeLinePrintDocument : PrintDocument
+	public class TimeLinePrintDocument : LinePrintDocument
 	{
 		public TimeLine TimeLine;
 		public DateTime StartDate = DateTime.MinValue, EndDate = DateTime.MaxValue;
 
-		protected override void OnPrintPage(PrintPageEventArgs e)
+		protected override IEnumerable<string[]> Lines()
 		{
-			base.OnPrintPage(e);
-			if (TimeLine == null) return;
-			using (Font font = new Font(FontFamily.GenericSansSerif, 9f))
+			if (TimeLine == null) yield break;
+			foreach (object line in TimeLine.Lines())
 			{
-				float y = e.MarginBounds.Top;
-				foreach (object line in TimeLine.Lines())
-				{
-					TimeLineItem item = line as TimeLineItem;
-					string text = item == null ? ((TimeLineGroupRow)line).GroupCaption
-						: item.EndTime < StartDate || item.StartTime > EndDate ? null
-						: "    " + item.StartTime.ToShortDateString() + " - " + item.EndTime.ToShortDateString() + "  " + item.Text;
-					if (text == null) continue;
-					e.Graphics.DrawString(text, font, Brushes.Black, e.MarginBounds.Left, y);
-					y += font.Height;
-				}
+				TimeLineItem item = line as TimeLineItem;
+				if (item == null) yield return new[] { ((TimeLineGroupRow)line).GroupCaption };
+				else if (item.EndTime >= StartDate && item.StartTime <= EndDate)
+					yield return new[] { "    " + item.StartTime.ToShortDateString() + " - " + item.EndTime.ToShortDateString() + "  " + item.Text };
 			}
 		}
 	}

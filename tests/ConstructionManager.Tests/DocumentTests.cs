@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ConstructionManager;
 using Janus.Windows.GridEX;
@@ -85,32 +87,92 @@ public class DocumentTests
 		}
 	}
 
+	/// <summary>Opens the selected panel's print preview, closes it once the printer field's document has drawn a page, and returns the document it showed.</summary>
+	static object Preview(MainWindow window, string printer)
+	{
+		int pages = 0;
+		window.Get<PrintDocument>(printer).PrintPage += (s, e) => pages++;
+		object previewed = null;
+		MainWindow.Answering(d =>
+		{
+			if (!(d is PrintPreviewDialog) || pages == 0) return false;
+			previewed = ((PrintPreviewDialog)d).Document;
+			d.Close();
+			return true;
+		}, () => window.Menu("File", "Print Preview..."));
+		return previewed;
+	}
+
+	static string Run(string program, string arguments)
+	{
+		using (Process process = Process.Start(new ProcessStartInfo(program, arguments) { UseShellExecute = false, RedirectStandardOutput = true }))
+		{
+			string output = process.StandardOutput.ReadToEnd();
+			process.WaitForExit();
+			return output;
+		}
+	}
+
+	/// <summary>Runs File > Print... and returns the text of what reached the PDF printer (cups-pdf writes into ~/PDF).</summary>
+	static string Printed(MainWindow window)
+	{
+		string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+		Directory.CreateDirectory(folder);
+		string[] before = Directory.GetFiles(folder);
+		window.Menu("File", "Print...");
+		for (int i = 0; i < 150; i++, Thread.Sleep(200))
+		{
+			string file = Directory.GetFiles(folder, "*.pdf").Except(before).FirstOrDefault();
+			if (file != null && Run("lpstat", "-o") == "") return Run("pdftotext", "-layout \"" + file + "\" -");
+		}
+		return "";
+	}
+
 	[Fact]
-	public void PrintPreviewShowsTheSelectedPanelsGridAndPrintSwallowsAFailure()
+	public void AGridPanelPrintedAfterItsPreviewReachesThePrinterWithCaptionsAndRows()
 	{
 		using (MainWindow window = new MainWindow(DataPanelTests.Fill))
 		{
-			window.Task("ProjectsItem");
+			window.Task("DeliverablesItem");
 			PrintDocument printer = window.Get<PrintDocument>("GridPrinter");
-			int pages = 0;
-			printer.PrintPage += (s, e) => pages++;
-			object previewed = null;
-			MainWindow.Answering(d =>
-			{
-				if (!(d is PrintPreviewDialog) || pages == 0) return false;
-				previewed = ((PrintPreviewDialog)d).Document;
-				d.Close();
-				return true;
-			}, () => window.Menu("File", "Print Preview..."));
-			Assert.Same(printer, previewed);
-			Assert.Same(window.Get<GridEX>("ProjectsGrid"), ((GridEXPrintDocument)printer).GridEX);
-			Assert.True(pages >= 1);
-
+			Assert.Same(printer, Preview(window, "GridPrinter"));
+			Assert.Same(window.Get<GridEX>("DeliverablesGrid"), ((GridEXPrintDocument)printer).GridEX);
 			bool setUp = false;
 			MainWindow.Answering(d => { setUp = true; d.Close(); return true; }, () => window.Menu("File", "Page Setup..."));
 			Assert.True(setUp);
-			window.Menu("File", "Print...");
+
+			string text = Printed(window);
 			Assert.Equal("Ready", window.Status(0));
+			foreach (string shown in new[] { "Project", "Descrip", "Smith", "Jones", "Founda", "Framin", "Roof" }) Assert.Contains(shown, text);
+		}
+	}
+
+	[Fact]
+	public void TheCalendarsMonthPrintedAfterItsPreviewReachesThePrinterWithEveryWeek()
+	{
+		using (MainWindow window = new MainWindow(DataPanelTests.Fill))
+		{
+			window.Menu("uiCalendarBar", "Month");
+			Assert.Same(window.Get<PrintDocument>("SchedulePrinter"), Preview(window, "SchedulePrinter"));
+			string text = Printed(window);
+			DateTime[] days = window.Get<Janus.Windows.Schedule.Schedule>("schedule2").VisibleDays();
+			Assert.Equal(42, days.Length);
+			foreach (DateTime day in days) Assert.Contains(day.ToLongDateString(), text);
+			Assert.Contains("Roof", text);
+		}
+	}
+
+	[Fact]
+	public void TheTimeLinePrintedAfterItsPreviewReachesThePrinter()
+	{
+		using (MainWindow window = new MainWindow(DataPanelTests.Fill))
+		{
+			window.Task("TimeLineItem");
+			Assert.Same(window.Get<PrintDocument>("TimeLinePrinter"), Preview(window, "TimeLinePrinter"));
+			string text = Printed(window);
+			Assert.Contains("Smith House", text);
+			string roof = DateTime.Today.AddDays(2).ToShortDateString() + " - " + DateTime.Today.AddDays(9).ToShortDateString();
+			Assert.Contains(text.Split('\n'), line => line.Contains(roof) && line.Contains("Roof"));
 		}
 	}
 
