@@ -472,10 +472,10 @@ namespace ConstructionManager
                 if (this.uipNavigatorBar.SelectedPanel == this.uipProjectsBar)
                 {
                     this.ProjectsGrid.Refresh();
-                    // Only the row position and table key are stored, not the data. The paste
-                    // reads the row again by this index, so sorting, adding or deleting rows
-                    // between copy and paste changes which row is used.
-                    iIndexofClipboardTable = this.ProjectsGrid.GetRow().RowIndex;
+                    // Only the row's index in its table and the table key are stored, not the
+                    // data. The paste reads the row again by this index, so removing rows from the
+                    // table between copy and paste changes which row is used.
+                    iIndexofClipboardTable = this.ProjectsGrid.GetRow().DataRow.Table.Rows.IndexOf(this.ProjectsGrid.GetRow().DataRow);
                     ClipboardTableName = this.ProjectsGrid.GetRow().Table.Key;
                     // This number records which panel the row came from, from 1 for projects up to
                     // 11 for labour. It follows the same order as the panel checks above.
@@ -484,70 +484,70 @@ namespace ConstructionManager
                 else if (this.uipNavigatorBar.SelectedPanel == this.uipDeliverablesBar)
                 {
                     this.DeliverablesGrid.Refresh();
-                    iIndexofClipboardTable = this.DeliverablesGrid.GetRow().RowIndex;
+                    iIndexofClipboardTable = this.DeliverablesGrid.GetRow().DataRow.Table.Rows.IndexOf(this.DeliverablesGrid.GetRow().DataRow);
                     ClipboardTableName = this.DeliverablesGrid.GetRow().Table.Key;
                     iClipboardType = 2;
                 }
                 else if (this.uipNavigatorBar.SelectedPanel == this.uipContractsBar)
                 {
                     this.ContractsGrid.Refresh();
-                    iIndexofClipboardTable = this.ContractsGrid.GetRow().RowIndex;
+                    iIndexofClipboardTable = this.ContractsGrid.GetRow().DataRow.Table.Rows.IndexOf(this.ContractsGrid.GetRow().DataRow);
                     ClipboardTableName = this.ContractsGrid.GetRow().Table.Key;
                     iClipboardType = 3;
                 }
                 else if (this.uipNavigatorBar.SelectedPanel == this.uipProposalsBar)
                 {
                     this.ProposalGrid.Refresh();
-                    iIndexofClipboardTable = this.ProposalGrid.GetRow().RowIndex;
+                    iIndexofClipboardTable = this.ProposalGrid.GetRow().DataRow.Table.Rows.IndexOf(this.ProposalGrid.GetRow().DataRow);
                     ClipboardTableName = this.ProposalGrid.GetRow().Table.Key;
                     iClipboardType = 4;
                 }
                 else if (this.uipNavigatorBar.SelectedPanel == this.uipCustomerBar)
                 {
                     this.CustomersGrid.Refresh();
-                    iIndexofClipboardTable = this.CustomersGrid.GetRow().RowIndex;
+                    iIndexofClipboardTable = this.CustomersGrid.GetRow().DataRow.Table.Rows.IndexOf(this.CustomersGrid.GetRow().DataRow);
                     ClipboardTableName = this.CustomersGrid.GetRow().Table.Key;
                     iClipboardType = 5;
                 }
                 else if (this.uipNavigatorBar.SelectedPanel == this.uipContractorsBar)
                 {
                     this.ContractorsGrid.Refresh();
-                    iIndexofClipboardTable = this.ContractorsGrid.GetRow().RowIndex;
+                    iIndexofClipboardTable = this.ContractorsGrid.GetRow().DataRow.Table.Rows.IndexOf(this.ContractorsGrid.GetRow().DataRow);
                     ClipboardTableName = this.ContractorsGrid.GetRow().Table.Key;
                     iClipboardType = 6;
                 }
                 else if (this.uipNavigatorBar.SelectedPanel == this.uipMaterialsBar)
                 {
                     this.MaterialsGrid.Refresh();
-                    iIndexofClipboardTable = this.MaterialsGrid.GetRow().RowIndex;
+                    iIndexofClipboardTable = this.MaterialsGrid.GetRow().DataRow.Table.Rows.IndexOf(this.MaterialsGrid.GetRow().DataRow);
                     ClipboardTableName = this.MaterialsGrid.GetRow().Table.Key;
                     iClipboardType = 7;
                 }
                 else if (this.uipNavigatorBar.SelectedPanel == this.uipEquipmentBar)
                 {
                     this.EquipmentGrid.Refresh();
-                    iIndexofClipboardTable = this.EquipmentGrid.GetRow().RowIndex;
+                    iIndexofClipboardTable = this.EquipmentGrid.GetRow().DataRow.Table.Rows.IndexOf(this.EquipmentGrid.GetRow().DataRow);
                     ClipboardTableName = this.EquipmentGrid.GetRow().Table.Key;
                     iClipboardType = 8;
                 }
                 else if (this.uipNavigatorBar.SelectedPanel == this.uipCustomerIssuesBar)
                 {
                     this.CustomerIssuesGrid.Refresh();
-                    iIndexofClipboardTable = this.CustomerIssuesGrid.GetRow().RowIndex;
+                    iIndexofClipboardTable = this.CustomerIssuesGrid.GetRow().DataRow.Table.Rows.IndexOf(this.CustomerIssuesGrid.GetRow().DataRow);
                     ClipboardTableName = this.CustomerIssuesGrid.GetRow().Table.Key;
                     iClipboardType = 9;
                 }
                 else if (this.uipNavigatorBar.SelectedPanel == this.uipContractorIssuesBar)
                 {
                     this.ContractorIssuesGrid.Refresh();
-                    iIndexofClipboardTable = this.ContractorIssuesGrid.GetRow().RowIndex;
+                    iIndexofClipboardTable = this.ContractorIssuesGrid.GetRow().DataRow.Table.Rows.IndexOf(this.ContractorIssuesGrid.GetRow().DataRow);
                     ClipboardTableName = this.ContractorIssuesGrid.GetRow().Table.Key;
                     iClipboardType = 10;
                 }
                 else if (this.uipNavigatorBar.SelectedPanel == this.uipLaborBar)
                 {
                     this.LaborGrid.Refresh();
-                    iIndexofClipboardTable = this.LaborGrid.GetRow().RowIndex;
+                    iIndexofClipboardTable = this.LaborGrid.GetRow().DataRow.Table.Rows.IndexOf(this.LaborGrid.GetRow().DataRow);
                     ClipboardTableName = this.LaborGrid.GetRow().Table.Key;
                     iClipboardType = 11;
                 }

@@ -276,11 +276,12 @@ namespace Janus.Windows.Schedule
 
 		public void EnsureVisible(DateTime time) { if (!VisibleDays().Contains(time.Date)) Date = time; }
 
+		/// <summary>A double-click on an appointment raises AppointmentDoubleClick; anywhere else, DoubleClick.</summary>
 		protected override void OnDoubleClick(EventArgs e)
 		{
 			ScheduleAppointment appointment = GetAppointmentAt(PointToClient(Cursor.Position));
-			if (appointment != null && AppointmentDoubleClick != null) AppointmentDoubleClick(this, new AppointmentEventArgs(appointment));
-			base.OnDoubleClick(e);
+			if (appointment == null) base.OnDoubleClick(e);
+			else if (AppointmentDoubleClick != null) AppointmentDoubleClick(this, new AppointmentEventArgs(appointment));
 		}
 
 		/// <summary>F2 edits the text of the appointment under the mouse; Enter commits it and raises AppointmentEdited.</summary>

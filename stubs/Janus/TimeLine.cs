@@ -82,6 +82,15 @@ namespace Janus.Windows.TimeLine
 		public event ItemEventHandler ItemRead;
 		public event FormattingGroupRowEventHandler FormattingGroupRow;
 
+		readonly HScrollBar scrollBar = new HScrollBar { Dock = DockStyle.Bottom };
+
+		/// <summary>The scroll bar at the bottom moves FirstDate along the items' dates.</summary>
+		public TimeLine()
+		{
+			Controls.Add(scrollBar);
+			scrollBar.Scroll += (s, e) => FirstDate = DateTime.MinValue.AddDays(e.NewValue);
+		}
+
 		public DateTime FirstDate { get { return firstDate; } set { firstDate = value.Date; Invalidate(); } }
 		public DateTime LastDate { get { return firstDate.AddDays(Math.Max((ClientSize.Width - LeftWidth) / DayWidth, 1)); } }
 
@@ -150,9 +159,23 @@ namespace Janus.Windows.TimeLine
 			}
 		}
 
+		static int DayNumber(DateTime date) { return (int)(date.Date - DateTime.MinValue).TotalDays; }
+
+		/// <summary>Lets the scroll bar run from the first item's start, or FirstDate if earlier, to the last item's end, or LastDate if later.</summary>
+		void SetScrollRange()
+		{
+			int first = DayNumber(firstDate), shown = DayNumber(LastDate) - first;
+			List<TimeLineItem> items = Lines().OfType<TimeLineItem>().ToList();
+			scrollBar.Minimum = Math.Min(first, items.Select(i => DayNumber(i.StartTime)).DefaultIfEmpty(first).Min());
+			scrollBar.Maximum = Math.Max(first + shown, items.Select(i => DayNumber(i.EndTime) + 1).DefaultIfEmpty(first).Max());
+			scrollBar.LargeChange = shown;
+			scrollBar.Value = first;
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
+			SetScrollRange();
 			for (DateTime day = firstDate; day < LastDate; day = day.AddDays(1))
 			{
 				int x = LeftWidth + (int)(day - firstDate).TotalDays * DayWidth;

@@ -291,6 +291,15 @@ public class DataPanelTests
 			Assert.Equal(new[] { "Smith House", "Smith House", "Jones Garage" }, window.Data.ConManProjects.Rows.Cast<DataRow>().Select(r => (string)r["Name"]));
 			window.Menu("Edit", "Paste");
 			Assert.Equal(3, window.Data.ConManProjects.Rows.Count);
+
+			window.Task("EquipmentItem");
+			GridEX equipment = window.Get<GridEX>("EquipmentGrid");
+			equipment.Row = 0;
+			window.Menu("Edit", "Delete");
+			equipment.Row = 0;
+			window.Menu("Edit", "Copy");
+			MainWindow.Answering(d => { d.Close(); return true; }, () => window.Menu("Edit", "Paste"));
+			Assert.Equal(new[] { "Crane", "Mixer", "Crane" }, equipment.GetRows().Select(r => (string)r.Cells["Description"].Value));
 		}
 	}
 

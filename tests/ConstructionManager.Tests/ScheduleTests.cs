@@ -83,6 +83,11 @@ public class ScheduleTests
 			window.Task("CalendarItem");
 			Schedule schedule = window.Get<Schedule>("schedule2");
 			schedule.View = ScheduleView.Week;
+			At(schedule, OnDay(schedule, (int)DateTime.Today.DayOfWeek, true), "OnDoubleClick", EventArgs.Empty);
+			Assert.Equal(ScheduleView.Day, schedule.View);
+			Assert.Same(window.Get<object>("uipCalendarBar"), window.Selected);
+
+			schedule.View = ScheduleView.Week;
 			schedule.Date = DateTime.Today.AddDays(3);
 			DateTime day = schedule.VisibleDays()[2];
 			At(schedule, OnDay(schedule, 2, false), "OnDoubleClick", EventArgs.Empty);
@@ -101,6 +106,27 @@ public class ScheduleTests
 			Assert.Same(window.Get<object>("uipCalendarBar"), window.Selected);
 			Assert.Equal(ScheduleView.Day, schedule.View);
 			Assert.Equal(timeLine.FirstDate.AddDays(6), schedule.Date);
+		}
+	}
+
+	[Fact]
+	public void ScrollingTheTimeLineBackShowsTheBarOfAnOverdueDeliverable()
+	{
+		using (MainWindow window = new MainWindow(DataPanelTests.Fill))
+		{
+			window.Task("TimeLineItem");
+			TimeLine timeLine = window.Get<TimeLine>("ProjectTimeLine");
+			HScrollBar scrollBar = timeLine.Controls.OfType<HScrollBar>().Single();
+			Point leftArrow = new Point(4, scrollBar.Height / 2);
+			for (int i = 0; i < 10; i++)
+				foreach (string method in new[] { "OnMouseDown", "OnMouseUp" }) At(scrollBar, leftArrow, method, new MouseEventArgs(MouseButtons.Left, 1, leftArrow.X, leftArrow.Y, 0));
+			Assert.Equal(DateTime.Today.AddDays(-9), timeLine.FirstDate);
+			TimeLineItem foundation = ((IList)typeof(TimeLine).GetMethod("Lines", Protected).Invoke(timeLine, null)).OfType<TimeLineItem>().First();
+			using (Bitmap shown = new Bitmap(timeLine.Width, timeLine.Height))
+			{
+				timeLine.DrawToBitmap(shown, new Rectangle(Point.Empty, timeLine.Size));
+				Assert.Equal(foundation.ItemBarFomatStyle.BackColor.ToArgb(), shown.GetPixel(180 + 24 * 8, 20 * 3 + 10).ToArgb());
+			}
 		}
 	}
 
