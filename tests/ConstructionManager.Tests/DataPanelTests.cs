@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ConstructionManager;
 using Janus.Windows.GridEX;
@@ -57,16 +56,14 @@ public class DataPanelTests
 
 	internal static DataGridView ViewOf(GridEX grid) { return grid.Controls.OfType<DataGridView>().First(); }
 
-	/// <summary>Presses and releases the mouse on a cell of the grid's view, as a click does.</summary>
-	internal static void Click(GridEX grid, string column, int row, int clicks = 1)
+	/// <summary>Presses and releases the mouse on a cell of the grid's view, as a click does, and returns the point pressed.</summary>
+	internal static Point Click(GridEX grid, string column, int row, int clicks = 1)
 	{
 		DataGridView view = ViewOf(grid);
 		Rectangle cell = view.GetCellDisplayRectangle(view.Columns[column].Index, row, false);
 		Point point = new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2);
-		Cursor.Position = view.PointToScreen(point);
-		Raise(view, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, clicks, point.X, point.Y, 0));
-		Raise(view, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, clicks, point.X, point.Y, 0));
-		Application.DoEvents();
+		foreach (string method in new[] { "OnMouseDown", "OnMouseUp" }) ScheduleTests.At(view, point, method, new MouseEventArgs(MouseButtons.Left, clicks, point.X, point.Y, 0));
+		return point;
 	}
 
 	/// <summary>Double-clicks the row's first shown cell as the mouse does: two presses on it, then the double-click.</summary>
@@ -74,14 +71,7 @@ public class DataPanelTests
 	{
 		string first = ViewOf(grid).Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Name;
 		Click(grid, first, row);
-		Click(grid, first, row, 2);
-		Raise(ViewOf(grid), "OnDoubleClick", EventArgs.Empty);
-		Application.DoEvents();
-	}
-
-	static void Raise(Control control, string method, EventArgs e)
-	{
-		typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });
+		ScheduleTests.At(ViewOf(grid), Click(grid, first, row, 2), "OnDoubleClick", EventArgs.Empty);
 	}
 
 	[Fact]

@@ -17,7 +17,7 @@ public class ScheduleTests
 	static readonly string TodayText = "Today's date is " + DateTime.Today.ToLongDateString();
 
 	/// <summary>Moves the mouse over the control's point and raises the control's own event as a user's click would.</summary>
-	static void At(Control control, Point point, string method, EventArgs e)
+	internal static void At(Control control, Point point, string method, EventArgs e)
 	{
 		Cursor.Position = control.PointToScreen(point);
 		Application.DoEvents();
