@@ -647,7 +647,18 @@ namespace Janus.Windows.GridEX
 		{
 			if (pendingNew == null || e.Row != pendingNew.Row || e.Action != DataRowAction.Add) return;
 			pendingNew = null;
-			if (RecordAdded != null) RecordAdded(this, EventArgs.Empty);
+			// Raised once the view has finished the move that committed the row (a click on another row
+			// commits it from inside the view's change of current cell), so a handler may save the DataSet.
+			if (IsHandleCreated) BeginInvoke((MethodInvoker)RaiseRecordAdded); else RaiseRecordAdded();
+		}
+
+		void RaiseRecordAdded()
+		{
+			if (IsDisposed || RecordAdded == null) return;
+			Point cell = view.CurrentCellAddress;
+			RecordAdded(this, EventArgs.Empty);
+			// A handler that accepts the DataSet's changes resets the view's rows: the user stays on the cell clicked.
+			if (cell.Y >= 0 && cell.Y < view.RowCount && view.CurrentCellAddress != cell) view.CurrentCell = view[cell.X, cell.Y];
 		}
 
 		public object GetValue(string columnKey)
@@ -688,7 +699,13 @@ namespace Janus.Windows.GridEX
 		public EditMode EditMode
 		{
 			get { return editMode; }
-			set { editMode = value; if (value == EditMode.EditOn && view.CurrentCell != null) view.BeginEdit(true); else if (value == EditMode.EditOff) view.EndEdit(); }
+			set
+			{
+				editMode = value;
+				// The editor takes the focus, a drop-down cell's as a text cell's, so the user can type into it.
+				if (value == EditMode.EditOn && view.CurrentCell != null && view.BeginEdit(true)) view.EditingControl.Focus();
+				else if (value == EditMode.EditOff) view.EndEdit();
+			}
 		}
 
 		public TextBox EditTextBox

@@ -149,6 +149,7 @@ public class DataPanelTests
 				Assert.Equal(View.TableView, grid.View);
 				Assert.Equal(RowType.NewRecord, grid.GetRow().RowType);
 				grid.UpdateData();
+				Application.DoEvents();
 				Assert.Equal(before + 1, window.Saved().Tables[panel[3]].Rows.Count);
 			}
 			DataRow deliverable = window.Saved().ConManDeliverables.Rows[3];
@@ -200,6 +201,32 @@ public class DataPanelTests
 			window.Menu("File", "Save");
 			DataRow saved = window.Saved().ConManEquipment.Rows[2];
 			Assert.Equal(new object[] { 0, "Hoist" }, new[] { saved["DeliverableKey"], saved["Description"] });
+		}
+	}
+
+	[Fact]
+	public void ANewRecordIsKeptWhenTheUserClicksAnotherRow()
+	{
+		using (MainWindow window = new MainWindow(Fill))
+		{
+			window.Menu("File", "New", "Equipment");
+			GridEX grid = window.Get<GridEX>("EquipmentGrid");
+			Click(grid, "Description", 0);
+			Assert.False(window.Form.IsDisposed);
+			Assert.Equal(0, grid.Row);
+			Assert.Equal("Description", ViewOf(grid).CurrentCell.OwningColumn.Name);
+			window.Menu("File", "Save");
+			Assert.Equal(3, window.Saved().ConManEquipment.Rows.Count);
+		}
+	}
+
+	[Fact]
+	public void NewGivesTheEditorOfAFirstDropDownCellTheFocus()
+	{
+		using (MainWindow window = new MainWindow(Fill))
+		{
+			window.Menu("File", "New", "Labor");
+			Assert.True(ViewOf(window.Get<GridEX>("LaborGrid")).EditingControl.ContainsFocus);
 		}
 	}
 
