@@ -655,6 +655,7 @@ namespace Janus.Windows.GridEX
 		void RaiseRecordAdded()
 		{
 			if (IsDisposed || RecordAdded == null) return;
+			EndOrDropEdit();
 			Point cell = view.CurrentCellAddress;
 			RecordAdded(this, EventArgs.Empty);
 			// A handler that accepts the DataSet's changes resets the view's rows: the user stays on the cell clicked.
@@ -678,8 +679,18 @@ namespace Janus.Windows.GridEX
 		/// <summary>Commits the pending edit into the DataSet.</summary>
 		public void UpdateData()
 		{
-			if (view.IsCurrentCellInEditMode) view.EndEdit();
+			EndOrDropEdit();
 			source.EndEdit();
+		}
+
+		/// <summary>Commits the editor's text, or drops it when the cell refuses it: a save resets the view's rows, which an open editor does not survive.</summary>
+		void EndOrDropEdit()
+		{
+			if (!view.IsCurrentCellInEditMode || view.EndEdit()) return;
+			bool focused = view.EditingControl.ContainsFocus;
+			view.CancelEdit();
+			// The cell stays current with the keyboard's focus, so the user can type the value again.
+			if (focused) view.Focus();
 		}
 
 		public void CancelCurrentEdit()

@@ -66,6 +66,14 @@ public class DataPanelTests
 		return point;
 	}
 
+	/// <summary>Clicks the cell twice, which opens its editor, and puts the text into the editor as typing does.</summary>
+	static void Type(GridEX grid, string column, int row, string text)
+	{
+		Click(grid, column, row);
+		Click(grid, column, row);
+		ViewOf(grid).EditingControl.Text = text;
+	}
+
 	/// <summary>Double-clicks the row's first shown cell as the mouse does: two presses on it, then the double-click.</summary>
 	internal static void DoubleClick(GridEX grid, int row)
 	{
@@ -175,9 +183,7 @@ public class DataPanelTests
 			ComboBox editor = (ComboBox)view.EditingControl;
 			Assert.Equal(new object[] { "High", "Medium", "Low" }, editor.Items.Cast<object>());
 			editor.SelectedIndex = 2;
-			Click(grid, "Stage", 1);
-			Click(grid, "Stage", 1);
-			view.EditingControl.Text = "Finishing";
+			Type(grid, "Stage", 1, "Finishing");
 			Click(grid, "Description", 1);
 			DataRow framing = window.Data.ConManDeliverables.Rows[1];
 			Assert.Equal(new object[] { 3, 5 }, new[] { framing["Priority"], framing["Stage"] });
@@ -195,9 +201,7 @@ public class DataPanelTests
 			DataGridView view = ViewOf(grid);
 			Assert.Equal("DeliverableKey", view.CurrentCell.OwningColumn.Name);
 			Assert.True(view.IsCurrentCellInEditMode);
-			Click(grid, "Description", 2);
-			Click(grid, "Description", 2);
-			view.EditingControl.Text = "Hoist";
+			Type(grid, "Description", 2, "Hoist");
 			window.Menu("File", "Save");
 			DataRow saved = window.Saved().ConManEquipment.Rows[2];
 			Assert.Equal(new object[] { 0, "Hoist" }, new[] { saved["DeliverableKey"], saved["Description"] });
@@ -217,6 +221,41 @@ public class DataPanelTests
 			Assert.Equal("Description", ViewOf(grid).CurrentCell.OwningColumn.Name);
 			window.Menu("File", "Save");
 			Assert.Equal(3, window.Saved().ConManEquipment.Rows.Count);
+		}
+	}
+
+	[Fact]
+	public void ASaveWhileTheEditorHoldsARefusedValueKeepsTheGridWhole()
+	{
+		using (MainWindow window = new MainWindow(Fill))
+		{
+			window.Task("MaterialsItem");
+			GridEX grid = window.Get<GridEX>("MaterialsGrid");
+			DataGridView view = ViewOf(grid);
+			Type(grid, "ExpectedQuantity", 1, "abc");
+			window.Menu("File", "Save");
+			Click(grid, "Description", 0);
+			Assert.False(window.Form.IsDisposed);
+			Assert.Equal(new Point(view.Columns["Description"].Index, 0), view.CurrentCellAddress);
+			Assert.Equal(200.0, window.Saved().ConManMaterials.Rows[1]["ExpectedQuantity"]);
+		}
+	}
+
+	[Fact]
+	public void ANewRecordWithARefusedValueLeftByAClickKeepsTheGridWhole()
+	{
+		using (MainWindow window = new MainWindow(Fill))
+		{
+			window.Menu("File", "New", "Material");
+			GridEX grid = window.Get<GridEX>("MaterialsGrid");
+			Type(grid, "ExpectedQuantity", 2, "abc");
+			DataGridView view = ViewOf(grid);
+			Click(grid, "Description", 0);
+			Application.DoEvents();
+			Assert.Equal(new Point(view.Columns["ExpectedQuantity"].Index, 2), view.CurrentCellAddress);
+			Assert.True(view.Focused);
+			Click(grid, "Description", 0);
+			Assert.False(window.Form.IsDisposed);
 		}
 	}
 
