@@ -484,6 +484,8 @@ namespace Janus.Windows.GridEX
 			if (table == null) { source.DataSource = null; return; }
 			table.ColumnChanged -= TableColumnChanged;
 			table.ColumnChanged += TableColumnChanged;
+			table.RowChanged -= TableRowCommitted;
+			table.RowChanged += TableRowCommitted;
 			source.DataSource = new DataView(table);
 			source.Filter = RootTable.FilterCondition == null ? null : RootTable.FilterCondition.Expression();
 		}
@@ -536,6 +538,19 @@ namespace Janus.Windows.GridEX
 		{
 			DataRowView current = source.Current as DataRowView;
 			if (current != null && current.Row == e.Row && view.IsCurrentCellInEditMode && view.CurrentCell.OwningColumn.DataPropertyName == e.Column.ColumnName) view.RefreshEdit();
+		}
+
+		/// <summary>
+		/// A save accepts the table's changes, which resets the view's rows, and an open editor does not
+		/// survive that: its text is committed first, or dropped when the cell refuses it.
+		/// </summary>
+		void TableRowCommitted(object sender, DataRowChangeEventArgs e)
+		{
+			if (e.Action != DataRowAction.Commit || !view.IsCurrentCellInEditMode || view.EndEdit()) return;
+			bool focused = view.EditingControl.ContainsFocus;
+			view.CancelEdit();
+			// The cell stays current with the keyboard's focus, so the user can type the value again.
+			if (focused) view.Focus();
 		}
 
 		/// <summary>Shows, while the current row is expanded, each child table's records and its totals.</summary>
@@ -655,7 +670,6 @@ namespace Janus.Windows.GridEX
 		void RaiseRecordAdded()
 		{
 			if (IsDisposed || RecordAdded == null) return;
-			EndOrDropEdit();
 			Point cell = view.CurrentCellAddress;
 			RecordAdded(this, EventArgs.Empty);
 			// A handler that accepts the DataSet's changes resets the view's rows: the user stays on the cell clicked.
@@ -679,18 +693,8 @@ namespace Janus.Windows.GridEX
 		/// <summary>Commits the pending edit into the DataSet.</summary>
 		public void UpdateData()
 		{
-			EndOrDropEdit();
+			if (view.IsCurrentCellInEditMode) view.EndEdit();
 			source.EndEdit();
-		}
-
-		/// <summary>Commits the editor's text, or drops it when the cell refuses it: a save resets the view's rows, which an open editor does not survive.</summary>
-		void EndOrDropEdit()
-		{
-			if (!view.IsCurrentCellInEditMode || view.EndEdit()) return;
-			bool focused = view.EditingControl.ContainsFocus;
-			view.CancelEdit();
-			// The cell stays current with the keyboard's focus, so the user can type the value again.
-			if (focused) view.Focus();
 		}
 
 		public void CancelCurrentEdit()
