@@ -179,7 +179,8 @@ namespace SyncControl
 				try
 				{
 					// Sync and Overwrite are both fixed to true here and in the other direction.
-					DesktopAdoceSync.AdoceSync.DesktopToDevice(ComputerLocation,TablesSelected,true,true,DeviceLocation);
+					if (DesktopAdoceSync.AdoceSync.DesktopToDevice(ComputerLocation,TablesSelected,true,true,DeviceLocation) != 0)
+						MessageBox.Show("The data could not be moved to the device.");
 				}
 				catch(Exception ex)
 				{
@@ -192,7 +193,8 @@ namespace SyncControl
 			{
 				try
 				{
-					DesktopAdoceSync.AdoceSync.DeviceToDesktop(ComputerLocation,TablesSelected,true,true,DeviceLocation);   
+					if (DesktopAdoceSync.AdoceSync.DeviceToDesktop(ComputerLocation,TablesSelected,true,true,DeviceLocation) != 0)
+						MessageBox.Show("The data could not be moved to the desktop.");
 				}
 				catch(Exception ex)
 				{
