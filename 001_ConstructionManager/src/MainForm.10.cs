@@ -216,9 +216,9 @@ namespace ConstructionManager
                             //show dialog for files browse
                             //------------------------------------------
                             this.openFileDialog1.Filter = "All files (*.*)|*.*";
-                            // The dialog result is not checked. If the user cancels, FileName
-                            // keeps its previous value, which may be an empty string.
-                            this.openFileDialog1.ShowDialog();
+                            // A cancelled dialog leaves the stored file name as it is.
+                            if (this.openFileDialog1.ShowDialog() != DialogResult.OK)
+                                return;
                             string strPath = this.openFileDialog1.FileName;
                             int iKey = -1;
                             try
@@ -259,7 +259,8 @@ namespace ConstructionManager
                             //show dialog for files browse
                             //------------------------------------------
                             this.openFileDialog1.Filter = "All files (*.*)|*.*";
-                            this.openFileDialog1.ShowDialog();
+                            if (this.openFileDialog1.ShowDialog() != DialogResult.OK)
+                                return;
                             string strPath = this.openFileDialog1.FileName;
                             int iKey = -1;
                             try
@@ -291,7 +292,8 @@ namespace ConstructionManager
                         GridEXRow contractRow = this.ContractsGrid.GetRow();
 
                         this.openFileDialog1.Filter = "All files (*.*)|*.*";
-                        this.openFileDialog1.ShowDialog();
+                        if (this.openFileDialog1.ShowDialog() != DialogResult.OK)
+                            return;
                         string strPath = this.openFileDialog1.FileName;
                         int iKey = -1;
                         try
@@ -315,7 +317,8 @@ namespace ConstructionManager
                         GridEXRow contractRow = this.ProposalGrid.GetRow();
 
                         this.openFileDialog1.Filter = "All files (*.*)|*.*";
-                        this.openFileDialog1.ShowDialog();
+                        if (this.openFileDialog1.ShowDialog() != DialogResult.OK)
+                            return;
                         string strPath = this.openFileDialog1.FileName;
                         int iKey = -1;
                         try

@@ -70,8 +70,7 @@ namespace ConstructionManager
                    else if (ClipboardTableName == "ConManProjectsConManProposals") ClipboardTableName = "ConManProposals";
                    else if (ClipboardTableName == "ConManProjectsConManContracts") ClipboardTableName = "ConManContracts";
                    
-                   // Uses the same lookup as type 1, but only the four table names tested below
-                   // lead to a paste here.
+                   // Uses the same lookup as type 1; each table name tested below has its paste.
                    v_drTable = dsFactory.GetProjects().Tables[ClipboardTableName].Rows[iIndexofClipboardTable]; 
 
                    if (ClipboardTableName == "ConManDeliverables")
@@ -82,6 +81,10 @@ namespace ConstructionManager
                         PasteLabor(v_drTable);
                     else if (ClipboardTableName == "ConManMaterials")
                         PasteMaterial(v_drTable);
+                    else if (ClipboardTableName == "ConManProposals")
+                        PasteProposal(v_drTable);
+                    else if (ClipboardTableName == "ConManContracts")
+                        PasteContract(v_drTable);
                }
                 //paste contract
                 else if (iClipboardType == 3) //Contracts
@@ -789,9 +792,9 @@ namespace ConstructionManager
 				try
 				{
 					openFileDialog1.Filter="All files (*.*)|*.*";
-					// The dialog result is not checked. Whatever FileName the dialog holds
-					// afterwards is stored.
-					openFileDialog1.ShowDialog();
+					// A cancelled dialog leaves the stored file name as it is.
+					if (openFileDialog1.ShowDialog() != DialogResult.OK)
+						return;
 					v_s=openFileDialog1.FileName;
 					v_n=(int)v_grexrow.Cells["ProposalKey"].Value;
 
@@ -832,7 +835,8 @@ namespace ConstructionManager
 				try
 				{
 					openFileDialog1.Filter="All files (*.*)|*.*";
-					openFileDialog1.ShowDialog();
+					if (openFileDialog1.ShowDialog() != DialogResult.OK)
+						return;
 					v_s=openFileDialog1.FileName;
 					v_n=(int)v_grexrow.Cells["ContractKey"].Value;
 

@@ -244,7 +244,7 @@ namespace ConstructionManager
 					 */
 
 					// Is the child row a deliverable sub total row?
-					if (DeliverableRow.RowType == Janus.Windows.GridEX.RowType.FilterRow)
+					if (DeliverableRow.RowType == Janus.Windows.GridEX.RowType.TotalRow)
 					{
 						// This chunk attempts to find the child columns with the numbers for each
 						// child table in the deliverable set.
@@ -831,7 +831,7 @@ namespace ConstructionManager
 					"Milestone")
 				{
 					// Does this deliverable represent a milestone?
-					if ((int)cell.Value == 1)
+					if (cell.Value is int && (int)cell.Value == 1)
 					{
 						cell.ToolTipText =
 							"This deliverable is a milestone.";
@@ -868,7 +868,7 @@ namespace ConstructionManager
 					"Milestone")
 				{
 					// Does this deliverable represent a milestone?
-					if ((int)cell.Value == 1)
+					if (cell.Value is int && (int)cell.Value == 1)
 					{
 						cell.ToolTipText =
 							"This deliverable is a milestone.";

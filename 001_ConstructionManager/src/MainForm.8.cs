@@ -105,6 +105,9 @@ namespace ConstructionManager
 			}			
 			catch (Exception caught)
 			{
+				// A failed pass still brings the timer back from its parked interval.
+				CalcTimer.Enabled = true;
+				CalcTimer.Interval = 10000;
 			}			
 		}
 
@@ -368,8 +371,11 @@ namespace ConstructionManager
 			catch (Exception caught)
 			{
 				// The splash screen is hidden on failure too, so it never stays on screen after an
-				// error during start-up.
+				// error during start-up. The error is shown and the window closes, as it does after
+				// a refused licence.
 				splashscreen.Hide();
+				MessageBox.Show(caught.Message);
+				this.Close();
 			}
 		}
 
@@ -425,9 +431,8 @@ namespace ConstructionManager
 		{
 			try
 			{
-				FileStream fs = new FileStream(file,FileMode.Create);
-				pm.SaveLayoutFile(fs);
-				fs.Close();
+				using (FileStream fs = new FileStream(file,FileMode.Create))
+					pm.SaveLayoutFile(fs);
 			}
 			catch(Exception e)
 			{}
@@ -436,9 +441,8 @@ namespace ConstructionManager
 		{
 			try
 			{
-				FileStream fs = new FileStream(file,FileMode.Create);
-				eb.SaveLayoutFile(fs);
-				fs.Close();
+				using (FileStream fs = new FileStream(file,FileMode.Create))
+					eb.SaveLayoutFile(fs);
 			}
 			catch(Exception e)
 			{}
@@ -447,9 +451,8 @@ namespace ConstructionManager
 		{
 			try
 			{
-				FileStream fs = new FileStream(file,FileMode.Create);
-				tl.SaveLayoutFile(fs);
-				fs.Close();
+				using (FileStream fs = new FileStream(file,FileMode.Create))
+					tl.SaveLayoutFile(fs);
 			}
 			catch(Exception e)
 			{}
@@ -480,9 +483,8 @@ namespace ConstructionManager
 		{
 			try
 			{
-				FileStream fs = new FileStream(file,FileMode.Create);
-				sch.SaveLayoutFile(fs);
-				fs.Close();
+				using (FileStream fs = new FileStream(file,FileMode.Create))
+					sch.SaveLayoutFile(fs);
 			}
 			catch(Exception e)
 			{}
@@ -491,9 +493,8 @@ namespace ConstructionManager
 		{
 			try
 			{
-				FileStream fs = new FileStream(file,FileMode.Create);
-				grid.SaveLayoutFile(fs);
-				fs.Close();
+				using (FileStream fs = new FileStream(file,FileMode.Create))
+					grid.SaveLayoutFile(fs);
 			}
 			catch(Exception e)
 			{}
@@ -503,9 +504,8 @@ namespace ConstructionManager
 		{
 			try
 			{
-				FileStream fs = new FileStream(file,FileMode.Create);
-				cmgr.SaveLayoutFile(fs);
-				fs.Close();
+				using (FileStream fs = new FileStream(file,FileMode.Create))
+					cmgr.SaveLayoutFile(fs);
 			}
 			catch(Exception e)
 			{}
@@ -523,9 +523,8 @@ namespace ConstructionManager
 			{
 				try
 				{
-					System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open);
-					pm.LoadLayoutFile(fs);
-					fs.Close();
+					using (System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open))
+						pm.LoadLayoutFile(fs);
 				}
 				catch(Exception e)
 				{}
@@ -539,9 +538,8 @@ namespace ConstructionManager
 			{
 				try
 				{
-					System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open);
-					grid.LoadLayoutFile(fs);
-					fs.Close();
+					using (System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open))
+						grid.LoadLayoutFile(fs);
 				}
 				catch(Exception e)
 				{}
@@ -554,9 +552,8 @@ namespace ConstructionManager
 			{
 				try
 				{
-					System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open);
-					eb.LoadLayoutFile(fs);
-					fs.Close();
+					using (System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open))
+						eb.LoadLayoutFile(fs);
 				}
 				catch(Exception e)
 				{}
@@ -569,9 +566,8 @@ namespace ConstructionManager
 			{
 				try
 				{
-					System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open);
-					tl.LoadLayoutFile(fs);
-					fs.Close();
+					using (System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open))
+						tl.LoadLayoutFile(fs);
 				}
 				catch(Exception e)
 				{}
@@ -584,9 +580,8 @@ namespace ConstructionManager
 			{
 				try
 				{
-					System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open);
-					sch.LoadLayoutFile(fs);
-					fs.Close();
+					using (System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open))
+						sch.LoadLayoutFile(fs);
 				}
 				catch(Exception e)
 				{}
@@ -599,9 +594,8 @@ namespace ConstructionManager
 			{
 				try
 				{				
-					System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open);
-					cmgr.LoadLayoutFile(fs);
-					fs.Close();
+					using (System.IO.FileStream fs = new System.IO.FileStream(fi.FullName,FileMode.Open))
+						cmgr.LoadLayoutFile(fs);
 				}
 				catch(Exception e)
 				{}

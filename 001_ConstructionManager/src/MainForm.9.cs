@@ -103,67 +103,67 @@ namespace ConstructionManager
 					// GetRow returns the current row, so only that row expands; Refresh then
 					// redraws it.
 					Janus.Windows.GridEX.GridEXRow row = ProjectsGrid.GetRow();
-					row.Expanded = true;
+					if( row != null ) row.Expanded = true;
 					ProjectsGrid .Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipCustomerBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = CustomersGrid.GetRow();
-					row.Expanded = true;
+					if( row != null ) row.Expanded = true;
 					CustomersGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipContractorsBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = ContractorsGrid.GetRow();
-					row.Expanded = true;
+					if( row != null ) row.Expanded = true;
 					ContractorsGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipDeliverablesBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = DeliverablesGrid.GetRow();
-					row.Expanded = true;
+					if( row != null ) row.Expanded = true;
 					DeliverablesGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipCustomerIssuesBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = CustomerIssuesGrid.GetRow();
-					row.Expanded = true;
+					if( row != null ) row.Expanded = true;
 					CustomerIssuesGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipContractorIssuesBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = ContractorIssuesGrid.GetRow();
-					row.Expanded = true;
+					if( row != null ) row.Expanded = true;
 					ContractorIssuesGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipMaterialsBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = MaterialsGrid.GetRow();
-					row.Expanded = true;
+					if( row != null ) row.Expanded = true;
 					MaterialsGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipEquipmentBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = EquipmentGrid.GetRow();
-					row.Expanded = true;
+					if( row != null ) row.Expanded = true;
 					EquipmentGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipLaborBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = LaborGrid.GetRow();
-					row.Expanded = true;
+					if( row != null ) row.Expanded = true;
 					LaborGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipProposalsBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = ProposalGrid.GetRow();
-					row.Expanded = true;
+					if( row != null ) row.Expanded = true;
 					ProposalGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipContractsBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = ContractsGrid.GetRow();
-					row.Expanded = true;
+					if( row != null ) row.Expanded = true;
 					ContractsGrid.Refresh();
 				}
 			}
@@ -415,67 +415,67 @@ namespace ConstructionManager
 					// Only the current row collapses; ExpandRecords and CollapseRecords below act
 					// on every record in the grid.
 					Janus.Windows.GridEX.GridEXRow row = ProjectsGrid.GetRow();
-					row.Expanded = false;
+					if( row != null ) row.Expanded = false;
 					ProjectsGrid .Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipCustomerBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = CustomersGrid.GetRow();
-					row.Expanded = false;
+					if( row != null ) row.Expanded = false;
 					CustomersGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipContractorsBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = ContractorsGrid.GetRow();
-					row.Expanded = false;
+					if( row != null ) row.Expanded = false;
 					ContractorsGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipDeliverablesBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = DeliverablesGrid.GetRow();
-					row.Expanded = false;
+					if( row != null ) row.Expanded = false;
 					DeliverablesGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipCustomerIssuesBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = CustomerIssuesGrid.GetRow();
-					row.Expanded = false;
+					if( row != null ) row.Expanded = false;
 					CustomerIssuesGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipContractorIssuesBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = ContractorIssuesGrid.GetRow();
-					row.Expanded = false;
+					if( row != null ) row.Expanded = false;
 					ContractorIssuesGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipMaterialsBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = MaterialsGrid.GetRow();
-					row.Expanded = false;
+					if( row != null ) row.Expanded = false;
 					MaterialsGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipEquipmentBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = EquipmentGrid.GetRow();
-					row.Expanded = false;
+					if( row != null ) row.Expanded = false;
 					EquipmentGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipLaborBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = LaborGrid.GetRow();
-					row.Expanded = false;
+					if( row != null ) row.Expanded = false;
 					LaborGrid.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipProposalsBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = ProposalGrid.GetRow();
-					row.Expanded = false;
+					if( row != null ) row.Expanded = false;
 					this.Refresh();
 				}
 				else if( this.uipNavigatorBar.SelectedPanel == this.uipContractsBar )
 				{
 					Janus.Windows.GridEX.GridEXRow row = ContractsGrid.GetRow();
-					row.Expanded = false;
+					if( row != null ) row.Expanded = false;
 					ContractsGrid.Refresh();
 				}
 			}
@@ -691,6 +691,7 @@ namespace ConstructionManager
 				SyncToDevice dlg = new SyncToDevice();
 				dlg.DatabaseName = sDatabasePath;
 				dlg.ShowDialog();
+				dlg.Dispose();
 
         // Reinitializing and reloading after the dialog closes brings whatever the sync changed
         // into the data set the grids show. Edits made between the save above and this reload are
@@ -960,8 +961,7 @@ namespace ConstructionManager
 			}
 			else if( e.Command == this.Print )
 			{
-				// Any print failure, such as having no printer, is swallowed. No message is shown
-				// and the status bar is not updated.
+				// Any print failure, such as having no printer, is shown as a message.
 				try
 				{
 					if( this.uipNavigatorBar.SelectedPanel == this.uipProjectsBar )
@@ -1049,8 +1049,9 @@ namespace ConstructionManager
 						GridPrinter.Print();
 					}
 				}
-				catch( System.Exception )
+				catch( System.Exception err )
 				{
+					MessageBox.Show( err.Message );
 				}
 			}
 			else if( e.Command == this.AboutConstructionManager )
@@ -1058,6 +1059,7 @@ namespace ConstructionManager
 				AboutBox dlg = new AboutBox();
 
 				dlg.ShowDialog();
+				dlg.Dispose();
 			}
 
 			else if( e.Command == this.CopyCommand )
@@ -1128,6 +1130,7 @@ namespace ConstructionManager
 					// The updates were not accepted so lose any changes.
 					dsFactory.GetEquipmentTypes().RejectChanges();
 				}
+				dlg.Dispose();
 
 
 			}
@@ -1149,6 +1152,7 @@ namespace ConstructionManager
 					// The updates were not accepted so lose any changes.
 					dsFactory.GetUnitValues().RejectChanges();
 				}
+				dlg.Dispose();
 
 			}
 			else if( e.Command == this.CustomizeMaterialTypes )
@@ -1169,6 +1173,7 @@ namespace ConstructionManager
 					// The updates were not accepted so lose any changes.
 					dsFactory.GetMaterialTypeValues().RejectChanges();
 				}
+				dlg.Dispose();
 
 			}
 			else if( e.Command == this.CustomizeStageValues )
@@ -1189,6 +1194,7 @@ namespace ConstructionManager
 					// The updates were not accepted so lose any changes.
 					dsFactory.GetStageValues().RejectChanges();
 				}
+				dlg.Dispose();
 
 			}
 			else if( e.Command == this.CustomizeTaskValues )
@@ -1209,6 +1215,7 @@ namespace ConstructionManager
 					// The updates were not accepted so lose any changes.
 					dsFactory.GetTaskValues().RejectChanges();
 				}
+				dlg.Dispose();
 
 			}
 			else if( e.Command == this.Exit ) { Close(); }

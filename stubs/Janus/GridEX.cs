@@ -239,7 +239,7 @@ namespace Janus.Windows.GridEX
 		{
 			get
 			{
-				DataRow key = RowType == RowType.FilterRow ? parentRow : dataRow;
+				DataRow key = RowType == RowType.TotalRow ? parentRow : dataRow;
 				Dictionary<string, string> texts;
 				if (key == null) return new Dictionary<string, string>();
 				if (!Table.Texts.TryGetValue(key, out texts)) Table.Texts[key] = texts = new Dictionary<string, string>();
@@ -256,7 +256,7 @@ namespace Janus.Windows.GridEX
 		public void BeginEdit() { if (dataRow != null && dataRow.RowState != DataRowState.Detached) dataRow.BeginEdit(); }
 		public void EndEdit() { if (dataRow != null && dataRow.RowState != DataRowState.Detached) dataRow.EndEdit(); }
 
-		/// <summary>For each child table: its child records, then a totals row (RowType.FilterRow).</summary>
+		/// <summary>For each child table: its child records, then a totals row (RowType.TotalRow).</summary>
 		public GridEXRow[] GetChildRows()
 		{
 			List<GridEXRow> rows = new List<GridEXRow>();
@@ -267,7 +267,7 @@ namespace Janus.Windows.GridEX
 				int index = 0;
 				foreach (DataRow row in dataRow.GetChildRows(relation))
 					rows.Add(new GridEXRow(Grid, child, row, dataRow, index++, RowType.Record));
-				rows.Add(new GridEXRow(Grid, child, null, dataRow, index, RowType.FilterRow));
+				rows.Add(new GridEXRow(Grid, child, null, dataRow, index, RowType.TotalRow));
 			}
 			return rows.ToArray();
 		}
@@ -575,7 +575,7 @@ namespace Janus.Windows.GridEX
 					e.Value = new GridEXRow(this, shown, record, parent.Row, e.RowIndex, RowType.Record).Cells[(string)grid.Columns[e.ColumnIndex].Tag].Text;
 					e.FormattingApplied = true;
 				};
-				GridEXRow totals = new GridEXRow(this, child, null, parent.Row, 0, RowType.FilterRow);
+				GridEXRow totals = new GridEXRow(this, child, null, parent.Row, 0, RowType.TotalRow);
 				Label caption = new Label { AutoSize = true, Text = (child.Caption ?? child.Key) + string.Concat(child.Columns.List.Where(c => totals.Texts.ContainsKey(c.Key)).Select(c => "   " + (c.Caption ?? c.Key) + ": " + totals.Texts[c.Key])) };
 				FlowLayoutPanel box = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, WrapContents = false };
 				box.Controls.Add(caption);

@@ -72,7 +72,7 @@ public class CostTests
 
 			GridEXRow[] framing = grid.GetRows()[1].GetChildRows();
 			Assert.Equal(new object[] { 800.0, null, 60.0, null, 1400.0, null }, Figures(framing, "Expected"));
-			Assert.Equal("Record FilterRow Record FilterRow Record FilterRow", string.Join(" ", framing.Select(r => r.RowType)));
+			Assert.Equal("Record TotalRow Record TotalRow Record TotalRow", string.Join(" ", framing.Select(r => r.RowType)));
 			Assert.Equal(string.Format("{0:C}", 800.0), framing[1].Cells["Expected"].Text);
 			Assert.Equal(string.Format("{0:C}", 0.0), framing[1].Cells["Actual"].Text);
 			Assert.Equal("60", framing[3].Cells["Expected"].Text);

@@ -318,6 +318,27 @@ public class DataPanelTests
 			Assert.Equal(View.TableView, projects.View);
 			window.Menu("ViewSwitchBar", "Table View");
 			Assert.Equal(View.TableView, customers.View);
+
+			window.Task("ContractsItem");
+			window.Menu("Edit", "Delete");
+			window.Menu("Edit", "Delete");
+			window.Menu("Edit", "Expand");
+			window.Menu("Edit", "Collapse");
+			Assert.Empty(window.Get<GridEX>("ContractsGrid").GetRows());
+		}
+	}
+
+	[Fact]
+	public void ADeliverableWithoutAMilestoneValueIsShownAsNotAMilestone()
+	{
+		using (MainWindow window = new MainWindow(ds => { Fill(ds); ds.ConManDeliverables.Rows[0]["Milestone"] = DBNull.Value; }))
+		{
+			window.Task("DeliverablesItem");
+			GridEX grid = window.Get<GridEX>("DeliverablesGrid");
+			DataGridView view = ViewOf(grid);
+			view.DrawToBitmap(new Bitmap(view.Width, view.Height), new Rectangle(Point.Empty, view.Size));
+			Assert.Equal("This deliverable is not a milestone.", grid.GetRows()[0].Cells["Milestone"].ToolTipText);
+			Assert.Equal("This deliverable is a milestone.", grid.GetRows()[1].Cells["Milestone"].ToolTipText);
 		}
 	}
 

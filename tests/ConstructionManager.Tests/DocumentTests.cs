@@ -72,6 +72,25 @@ public class DocumentTests
 	}
 
 	[Fact]
+	public void CancellingTheFileDialogOfOpenBrowseOrADoubleClickKeepsTheStoredFile()
+	{
+		using (MainWindow window = new MainWindow(DataPanelTests.Fill))
+		{
+			window.Get<OpenFileDialog>("openFileDialog1").InitialDirectory = Documents;
+			Func<Form, bool> cancel = d => { if (d.Text != "Open") return false; Click(d, "Cancel"); return true; };
+			foreach (string panel in new[] { "Contracts", "Proposal" })
+			{
+				window.Task(panel == "Contracts" ? "ContractsItem" : "ProposalsItem");
+				MainWindow.Answering(cancel, () => window.Menu("DocumentsCommandBar", "Open"));
+				MainWindow.Answering(cancel, () => window.Menu("DocumentsCommandBar", "Browse"));
+				MainWindow.Answering(cancel, () => DataPanelTests.DoubleClick(window.Get<GridEX>(panel + "Grid"), 1));
+			}
+			Assert.Equal(new[] { "/tmp/contract-smith.txt", "/tmp/contract-jones.txt" }, window.Data.ConManContracts.Rows.Cast<DataRow>().Select(r => r["FileName"]));
+			Assert.Equal(new[] { "/tmp/proposal-smith.txt", "/tmp/proposal-jones.txt" }, window.Data.ConManProposals.Rows.Cast<DataRow>().Select(r => r["FileName"]));
+		}
+	}
+
+	[Fact]
 	public void AFileChosenOnADoubleClickOrOnBrowseAfterNewOutlastsTheCellEditorAndIsSaved()
 	{
 		using (MainWindow window = new MainWindow(DataPanelTests.Fill))

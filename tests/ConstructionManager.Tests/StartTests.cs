@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ConstructionManager;
 using Xunit;
@@ -44,5 +45,33 @@ public class StartTests
 		Assert.Equal(2, activations);
 		Assert.Equal(written, File.Exists(database) ? File.GetLastWriteTimeUtc(database) : DateTime.MinValue);
 		Assert.False(Directory.Exists(Path.Combine(folder, "LayoutFile")));
+	}
+
+	[Fact]
+	public void ADatabaseThatCannotBeReadIsReportedAndTheWindowClosesWithoutWriting()
+	{
+		string database = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".xml");
+		File.WriteAllText(database, "<Projects><ConManProjects>");
+		if (MainForm.splashscreen.IsDisposed) MainForm.splashscreen = new SplashScreen();
+		MainForm main = new MainForm();
+		((DataSetFactory)typeof(MainForm).GetField("dsFactory", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).DatabaseName = database;
+		int messages = 0, ticks = 0;
+		Timer answer = new Timer { Interval = 200 };
+		answer.Tick += (s, e) =>
+		{
+			foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
+			{
+				messages++;
+				form.Close();
+			}
+			if (++ticks == 25) main.Close();
+		};
+		answer.Start();
+		Application.Run(main);
+		answer.Stop();
+
+		Assert.Equal(1, messages);
+		Assert.True(main.IsDisposed);
+		Assert.Equal("<Projects><ConManProjects>", File.ReadAllText(database));
 	}
 }
