@@ -55,20 +55,12 @@ public class StartTests
 		if (MainForm.splashscreen.IsDisposed) MainForm.splashscreen = new SplashScreen();
 		MainForm main = new MainForm();
 		((DataSetFactory)typeof(MainForm).GetField("dsFactory", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main)).DatabaseName = database;
-		int messages = 0, ticks = 0;
-		Timer answer = new Timer { Interval = 200 };
-		answer.Tick += (s, e) =>
-		{
-			foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToArray())
-			{
-				messages++;
-				form.Close();
-			}
-			if (++ticks == 25) main.Close();
-		};
-		answer.Start();
-		Application.Run(main);
-		answer.Stop();
+		int messages = 0;
+		Timer giveUp = new Timer { Interval = 5000 };
+		giveUp.Tick += (s, e) => main.Close();
+		giveUp.Start();
+		MainWindow.Answering(dialog => { messages++; dialog.Close(); return true; }, () => Application.Run(main));
+		giveUp.Stop();
 
 		Assert.Equal(1, messages);
 		Assert.True(main.IsDisposed);
