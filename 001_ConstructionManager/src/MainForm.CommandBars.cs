@@ -23,9 +23,9 @@ namespace ConstructionManager {
     /// OleDb parameters bind by position, so each Original pair feeds one "= ?" and "? IS NULL"
     /// test; keep the order matching the WHERE clause.
     /// </summary>
-    private void InitializeComponentPart7()
+    private void InitializeCommandBars()
     {
-      System.Resources.ResourceManager m = new System.Resources.ResourceManager(typeof(MainForm));
+      System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
 
       //
       // oleDbSelectCommand3
@@ -311,7 +311,7 @@ namespace ConstructionManager {
       // 
       this.MenuImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
       this.MenuImageList.ImageSize = new System.Drawing.Size(16, 16);
-      this.MenuImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(m.GetObject("MenuImageList.ImageStream")));
+      this.MenuImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("MenuImageList.ImageStream")));
       this.MenuImageList.TransparentColor = System.Drawing.Color.Transparent;
       // 
       // ViewSwitchBar
@@ -1150,7 +1150,7 @@ namespace ConstructionManager {
       this.PrintPreviewDialog.AutoScrollMinSize = new System.Drawing.Size(0, 0);
       this.PrintPreviewDialog.ClientSize = new System.Drawing.Size(400, 300);
       this.PrintPreviewDialog.Enabled = true;
-      this.PrintPreviewDialog.Icon = ((System.Drawing.Icon)(m.GetObject("PrintPreviewDialog.Icon")));
+      this.PrintPreviewDialog.Icon = ((System.Drawing.Icon)(resources.GetObject("PrintPreviewDialog.Icon")));
       this.PrintPreviewDialog.Location = new System.Drawing.Point(17, 54);
       this.PrintPreviewDialog.MinimumSize = new System.Drawing.Size(375, 250);
       this.PrintPreviewDialog.Name = "PrintPreviewDialog";

@@ -31,20 +31,20 @@ namespace ConstructionManager
 		/// Designer-built setup of the docked panels; the DataMember names in these layout strings
 		/// must match the bound tables and relations.
 		/// </summary>
-		private void InitializeComponentPart3()
+		private void InitializeContractsTimeLineCalendarAndMaterialsPages()
 		{
-			Janus.Windows.GridEX.GridEXLayout ProposalGrid_Layout_0 = new Janus.Windows.GridEX.GridEXLayout();
-			Janus.Windows.GridEX.GridEXLayout ContractsGrid_Layout_0 = new Janus.Windows.GridEX.GridEXLayout();
+			Janus.Windows.GridEX.GridEXLayout ProposalGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
+			Janus.Windows.GridEX.GridEXLayout ContractsGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
 			Janus.Windows.TimeLine.TimeLineLayout ProjectTimeLine_DesignTimeLayout = new Janus.Windows.TimeLine.TimeLineLayout();
 			Janus.Windows.Schedule.ScheduleLayout schedule2_DesignTimeLayout = new Janus.Windows.Schedule.ScheduleLayout();
-			Janus.Windows.GridEX.GridEXLayout MaterialsGrid_Layout_0 = new Janus.Windows.GridEX.GridEXLayout();
+			Janus.Windows.GridEX.GridEXLayout MaterialsGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
 			// 
 			// ProposalGrid
 			// 
 			this.ProposalGrid.AllowDrop = true;
 			this.ProposalGrid.AutoEdit = true;
 			this.ProposalGrid.ControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Regular;
-			ProposalGrid_Layout_0.LayoutString = "<GridEXLayoutData><RootTable><Caption>Proposals</Caption><ChildTables Col" +
+			ProposalGrid_DesignTimeLayout.LayoutString = "<GridEXLayoutData><RootTable><Caption>Proposals</Caption><ChildTables Col" +
 				"lection=\"true\"><Table0 ID=\"ConManProposalsConManProjects\"><AllowAddNew>False</AllowA" +
 				"ddNew><AllowDelete>False</AllowDelete><AllowEdit>False</AllowEdit><AllowGroup>Fa" +
 				"lse</AllowGroup><AllowRemoveColumns>False</AllowRemoveColumns><Caption>ConManPro" +
@@ -99,7 +99,7 @@ namespace ConstructionManager
 				"sible><HideSelection>Highlight</HideSelection><Key>ProjectDropDown</Key><Displa" +
 				"yMember>Name</DisplayMember><ValueMember>ProjectKey</ValueMember></DropDown0></D" +
 				"ropDowns></GridEXLayoutData>";
-			this.ProposalGrid.DesignTimeLayout = ProposalGrid_Layout_0;
+			this.ProposalGrid.DesignTimeLayout = ProposalGrid_DesignTimeLayout;
 			this.ProposalGrid.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.ProposalGrid.EditorsControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Regular;
 			this.ProposalGrid.ExternalImageList = this.smallimageList;
@@ -147,7 +147,7 @@ namespace ConstructionManager
 			this.ContractsGrid.AllowDrop = true;
 			this.ContractsGrid.AutoEdit = true;
 			this.ContractsGrid.ControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Regular;
-			ContractsGrid_Layout_0.LayoutString = "<GridEXLayoutData><RootTable><Caption>Contracts</Caption><ChildTables Collecti" +
+			ContractsGrid_DesignTimeLayout.LayoutString = "<GridEXLayoutData><RootTable><Caption>Contracts</Caption><ChildTables Collecti" +
 				"on=\"true\"><Table0 ID=\"ConManContractsConManProjects\"><AllowAddNew>False</AllowAdd" +
 				"New><AllowDelete>False</AllowDelete><AllowEdit>False</AllowEdit><AllowGroup>Fals" +
 				"e</AllowGroup><AllowRemoveColumns>False</AllowRemoveColumns><Caption>ConManContr" +
@@ -199,7 +199,7 @@ namespace ConstructionManager
 				"ups><GroupByBoxVisible>False</GroupByBoxVisible><HideSelection>Highlight</HideSel" +
 				"ection><Key>ProjectDropDown</Key><DisplayMember>Name</DisplayMember><ValueMember>" +
 				"ProjectKey</ValueMember></DropDown0></DropDowns></GridEXLayoutData>";
-			this.ContractsGrid.DesignTimeLayout = ContractsGrid_Layout_0;
+			this.ContractsGrid.DesignTimeLayout = ContractsGrid_DesignTimeLayout;
 			this.ContractsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.ContractsGrid.EditorsControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Regular;
 			this.ContractsGrid.ExternalImageList = this.smallimageList;
@@ -424,7 +424,7 @@ namespace ConstructionManager
 			this.MaterialsGrid.AllowDelete = Janus.Windows.GridEX.InheritableBoolean.True;
 			this.MaterialsGrid.AutoEdit = true;
 			this.MaterialsGrid.ControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Regular;
-			MaterialsGrid_Layout_0.LayoutString = "<GridEXLayoutData><RootTable><Caption>Materials</Caption><ChildTables Collectio" +
+			MaterialsGrid_DesignTimeLayout.LayoutString = "<GridEXLayoutData><RootTable><Caption>Materials</Caption><ChildTables Collectio" +
 				"n=\"true\"><Table0 ID=\"ConManMaterialsConManDeliverables\"><AllowAddNew>False</Allow" +
 				"AddNew><AllowDelete>False</AllowDelete><AllowEdit>False</AllowEdit><AllowGroup>F" +
 				"alse</AllowGroup><Caption>ConManMaterialsConManDeliverables</Caption><ChildTable" +
@@ -582,7 +582,7 @@ namespace ConstructionManager
 				"t</HideSelection><Key>MaterialTypeDropDown</Key><DisplayMember>Description</Displa" +
 				"yMember><ValueMember>MaterialKey</ValueMember></DropDown2></DropDowns></GridEXLayo" +
 				"utData>";
-			this.MaterialsGrid.DesignTimeLayout = MaterialsGrid_Layout_0;
+			this.MaterialsGrid.DesignTimeLayout = MaterialsGrid_DesignTimeLayout;
 			this.MaterialsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.MaterialsGrid.EditorsControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Regular;
 			this.MaterialsGrid.ExternalImageList = this.smallimageList;

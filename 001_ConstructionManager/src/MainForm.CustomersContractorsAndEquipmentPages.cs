@@ -3,11 +3,11 @@ namespace ConstructionManager {
         /// <summary>
         /// Each DropDownIndex points into its layout's DropDowns list, so reorder both together.
         /// </summary>
-        private void InitializeComponentPart5() {
-            Janus.Windows.GridEX.GridEXLayout df = new Janus.Windows.GridEX.GridEXLayout();
-            Janus.Windows.GridEX.GridEXLayout dg = new Janus.Windows.GridEX.GridEXLayout();
-            Janus.Windows.GridEX.GridEXLayout dh = new Janus.Windows.GridEX.GridEXLayout();
-            df.LayoutString = "<GridEXLayoutData><RootTable><Caption>Customer Issues</Caption><ChildTables Col" +
+        private void InitializeCustomersContractorsAndEquipmentPages() {
+            Janus.Windows.GridEX.GridEXLayout CustomerIssuesGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
+            Janus.Windows.GridEX.GridEXLayout CustomersGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
+            Janus.Windows.GridEX.GridEXLayout ContractorsGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
+            CustomerIssuesGrid_DesignTimeLayout.LayoutString = "<GridEXLayoutData><RootTable><Caption>Customer Issues</Caption><ChildTables Col" +
                 "lection=\"true\"><Table0 ID=\"ConManCustIssuesConManCustomers\"><AllowAddNew>False" +
                 "</AllowAddNew><AllowDelete>False</AllowDelete><AllowEdit>False</AllowEdit><Allow" +
                 "Group>False</AllowGroup><AllowRemoveColumns>False</AllowRemoveColumns><Caption>C" +
@@ -148,7 +148,7 @@ namespace ConstructionManager {
             //
             // CustomerIssuesGrid
             //
-            this.CustomerIssuesGrid.DesignTimeLayout = df;
+            this.CustomerIssuesGrid.DesignTimeLayout = CustomerIssuesGrid_DesignTimeLayout;
             this.CustomerIssuesGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.CustomerIssuesGrid.EditorsControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Regular;
             this.CustomerIssuesGrid.ExternalImageList = this.smallimageList;
@@ -195,7 +195,7 @@ namespace ConstructionManager {
             this.CustomersGrid.AllowDrop = true;
             this.CustomersGrid.AutoEdit = true;
             this.CustomersGrid.ControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Regular;
-            dg.LayoutString = "<GridEXLayoutData><RootTable><Caption>Customers</Caption><ChildTables Collecti" +
+            CustomersGrid_DesignTimeLayout.LayoutString = "<GridEXLayoutData><RootTable><Caption>Customers</Caption><ChildTables Collecti" +
                 "on=\"true\"><Table0 ID=\"ConManCustomersConManProjects\"><AllowAddNew>False</AllowAddNe" +
                 "w><AllowDelete>False</AllowDelete><AllowEdit>False</AllowEdit><AllowGroup>False</Al" +
                 "lowGroup><AllowRemoveColumns>False</AllowRemoveColumns><Caption>ConManCustomersConM" +
@@ -347,7 +347,7 @@ namespace ConstructionManager {
                 "se</GroupByBoxVisible><HideSelection>Highlight</HideSelection><Key>PriorityDropDown</Key><Di" +
                 "splayMember>PriorityDescription</DisplayMember><ValueMember>Priority</ValueMember></DropDow" +
                 "n3></DropDowns></GridEXLayoutData>";
-            this.CustomersGrid.DesignTimeLayout = dg;
+            this.CustomersGrid.DesignTimeLayout = CustomersGrid_DesignTimeLayout;
             this.CustomersGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.CustomersGrid.EditorsControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Regular;
             this.CustomersGrid.ExternalImageList = this.smallimageList;
@@ -395,7 +395,7 @@ namespace ConstructionManager {
             this.ContractorsGrid.AllowDrop = true;
             this.ContractorsGrid.AutoEdit = true;
             this.ContractorsGrid.ControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Regular;
-            dh.LayoutString = "<GridEXLayoutData><RootTable><Caption>Contractors</Caption><ChildTables Collect" +
+            ContractorsGrid_DesignTimeLayout.LayoutString = "<GridEXLayoutData><RootTable><Caption>Contractors</Caption><ChildTables Collect" +
                 "ion=\"true\"><Table0 ID=\"ConManContractorsConManProjects\"><AllowAddNew>False</AllowAddN" +
                 "ew><AllowDelete>False</AllowDelete><AllowEdit>False</AllowEdit><AllowGroup>False</Allo" +
                 "wGroup><AllowRemoveColumns>False</AllowRemoveColumns><Caption>ConManContractorsConManP" +
@@ -538,7 +538,7 @@ namespace ConstructionManager {
                 "bleGroups>False</ExpandableGroups><GroupByBoxVisible>False</GroupByBoxVisible><HideSelectio" +
                 "n>Highlight</HideSelection><Key>PriorityDropDown</Key><DisplayMember>PriorityDescription</D" +
                 "isplayMember><ValueMember>Priority</ValueMember></DropDown3></DropDowns></GridEXLayoutData>";
-            this.ContractorsGrid.DesignTimeLayout = dh;
+            this.ContractorsGrid.DesignTimeLayout = ContractorsGrid_DesignTimeLayout;
             this.ContractorsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ContractorsGrid.EditorsControlStyle.ButtonAppearance = Janus.Windows.GridEX.ButtonAppearance.Regular;
             this.ContractorsGrid.ExternalImageList = this.smallimageList;

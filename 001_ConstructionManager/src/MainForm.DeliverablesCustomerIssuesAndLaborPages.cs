@@ -7,10 +7,11 @@ namespace ConstructionManager
 	public partial class MainForm : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Continues ContractorIssuesGrid's set-up from Part3, then sets up the Deliverables page
-		/// and the Customer Issues page, whose grid Part5 sets up.
+		/// Continues ContractorIssuesGrid's set-up from InitializeContractsTimeLineCalendarAndMaterialsPages,
+		/// then sets up the Deliverables page and the Customer Issues page, whose grid
+		/// InitializeCustomersContractorsAndEquipmentPages sets up.
 		/// </summary>
-		private void InitializeComponentPart4()
+		private void InitializeDeliverablesAndCustomerIssuesPages()
 		{
 			Janus.Windows.GridEX.GridEXLayout ContractorIssuesGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
 			Janus.Windows.GridEX.GridEXLayout DeliverablesGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
@@ -242,9 +243,10 @@ namespace ConstructionManager
 		}
 
 		/// <summary>
-		/// Continues EquipmentGrid's set-up from Part5, then sets up the Labor page.
+		/// Continues EquipmentGrid's set-up from InitializeCustomersContractorsAndEquipmentPages, then
+		/// sets up the Labor page.
 		/// </summary>
-		private void InitializeComponentPart6()
+		private void InitializeEquipmentAndLaborPages()
 		{
 			Janus.Windows.GridEX.GridEXLayout EquipmentGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
 			Janus.Windows.GridEX.GridEXLayout LaborGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();

@@ -17,8 +17,8 @@ namespace ConstructionManager
 	public partial class MainForm : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Creates every control and suspends layout first, so InitializeComponentPart2 to Part8
-		/// must run afterwards.
+		/// Creates every control and suspends layout first, so the Initialize methods it calls at
+		/// the end must run afterwards.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -670,13 +670,13 @@ namespace ConstructionManager
 			this.uipNavigatorBar.AllowPanelDrop = Janus.Windows.UI.InheritableBoolean.True;
 			this.uipNavigatorBar.AllowResize = Janus.Windows.UI.InheritableBoolean.True;
 			this.uipNavigatorBar.AutoHideButtonVisible = Janus.Windows.UI.InheritableBoolean.True;
-			this.InitializeComponentPart2();
-			this.InitializeComponentPart3();
-			this.InitializeComponentPart4();
-			this.InitializeComponentPart5();
-			this.InitializeComponentPart6();
-			this.InitializeComponentPart7();
-			this.InitializeComponentPart8();
+			this.InitializeTodayProjectsAndProposalsPages();
+			this.InitializeContractsTimeLineCalendarAndMaterialsPages();
+			this.InitializeDeliverablesAndCustomerIssuesPages();
+			this.InitializeCustomersContractorsAndEquipmentPages();
+			this.InitializeEquipmentAndLaborPages();
+			this.InitializeCommandBars();
+			this.InitializeStatusBarAndForm();
 		}
 	}
 }

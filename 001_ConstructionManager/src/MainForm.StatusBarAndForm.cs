@@ -18,7 +18,7 @@ namespace ConstructionManager {
         /// Every property is set before EndInit and ResumeLayout run, and the form resumes layout
         /// last.
         /// </summary>
-        private void InitializeComponentPart8() {
+        private void InitializeStatusBarAndForm() {
         System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(MainForm));
             
         //

@@ -10,7 +10,7 @@ namespace ConstructionManager
 		/// Sets up the Today, Projects and Proposals pages; grid layout strings bind columns by
 		/// DataMember name.
 		/// </summary>
-		private void InitializeComponentPart2()
+		private void InitializeTodayProjectsAndProposalsPages()
 		{
 			Janus.Windows.GridEX.GridEXLayout LateDeliverablesTodayGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
 			Janus.Windows.GridEX.GridEXLayout TopContractorIssuesGrid_DesignTimeLayout = new Janus.Windows.GridEX.GridEXLayout();
