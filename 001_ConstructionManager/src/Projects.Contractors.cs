@@ -17,33 +17,33 @@ namespace ConstructionManager
 				// several threads at once are not lost. Raising the event in OnRowChanged does not
 				// take that lock.
 				[MethodImpl(MethodImplOptions.Synchronized)]
-				add { a += value; }
+				add { rowChangedHandlers += value; }
 				[MethodImpl(MethodImplOptions.Synchronized)]
-				remove { a -= value; }
+				remove { rowChangedHandlers -= value; }
 			}
 
 			public event ConManContIssuesRowChangeEventHandler ConManContIssuesRowChanging
 			{
 				[MethodImpl(MethodImplOptions.Synchronized)]
-				add { b += value; }
+				add { rowChangingHandlers += value; }
 				[MethodImpl(MethodImplOptions.Synchronized)]
-				remove { b -= value; }
+				remove { rowChangingHandlers -= value; }
 			}
 
 			public event ConManContIssuesRowChangeEventHandler ConManContIssuesRowDeleted
 			{
 				[MethodImpl(MethodImplOptions.Synchronized)]
-				add { c += value; }
+				add { rowDeletedHandlers += value; }
 				[MethodImpl(MethodImplOptions.Synchronized)]
-				remove { c -= value; }
+				remove { rowDeletedHandlers -= value; }
 			}
 
 			public event ConManContIssuesRowChangeEventHandler ConManContIssuesRowDeleting
 			{
 				[MethodImpl(MethodImplOptions.Synchronized)]
-				add { d += value; }
+				add { rowDeletingHandlers += value; }
 				[MethodImpl(MethodImplOptions.Synchronized)]
-				remove { d -= value; }
+				remove { rowDeletingHandlers -= value; }
 			}
 
 			public void AddConManContIssuesRow(ConManContIssuesRow row)
@@ -149,29 +149,29 @@ namespace ConstructionManager
 				base.OnRowChanged(e);
 				// The base call runs first, so the plain DataTable RowChanged handlers see the
 				// change before the typed handlers.
-				if (a != null)
-					a(this, new ConManContIssuesRowChangeEvent((ConManContIssuesRow)e.Row, e.Action));
+				if (rowChangedHandlers != null)
+					rowChangedHandlers(this, new ConManContIssuesRowChangeEvent((ConManContIssuesRow)e.Row, e.Action));
 			}
 
 			protected override void OnRowChanging(DataRowChangeEventArgs e)
 			{
 				base.OnRowChanging(e);
-				if (b != null)
-					b(this, new ConManContIssuesRowChangeEvent((ConManContIssuesRow)e.Row, e.Action));
+				if (rowChangingHandlers != null)
+					rowChangingHandlers(this, new ConManContIssuesRowChangeEvent((ConManContIssuesRow)e.Row, e.Action));
 			}
 
 			protected override void OnRowDeleted(DataRowChangeEventArgs e)
 			{
 				base.OnRowDeleted(e);
-				if (c != null)
-					c(this, new ConManContIssuesRowChangeEvent((ConManContIssuesRow)e.Row, e.Action));
+				if (rowDeletedHandlers != null)
+					rowDeletedHandlers(this, new ConManContIssuesRowChangeEvent((ConManContIssuesRow)e.Row, e.Action));
 			}
 
 			protected override void OnRowDeleting(DataRowChangeEventArgs e)
 			{
 				base.OnRowDeleting(e);
-				if (d != null)
-					d(this, new ConManContIssuesRowChangeEvent((ConManContIssuesRow)e.Row, e.Action));
+				if (rowDeletingHandlers != null)
+					rowDeletingHandlers(this, new ConManContIssuesRowChangeEvent((ConManContIssuesRow)e.Row, e.Action));
 			}
 
 			public void RemoveConManContIssuesRow(ConManContIssuesRow row)

@@ -221,7 +221,7 @@ namespace ConstructionManager
 			private DataColumn columnDescription;
 			private DataColumn columnStatus;
 			private DataColumn columnPriority;
-			private ConManContIssuesRowChangeEventHandler a, b, c, d;
+			private ConManContIssuesRowChangeEventHandler rowChangedHandlers, rowChangingHandlers, rowDeletedHandlers, rowDeletingHandlers;
 
 			internal ConManContIssuesDataTable() : base("ConManContIssues")
 			{
