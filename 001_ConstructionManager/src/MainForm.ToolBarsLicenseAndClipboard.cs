@@ -202,7 +202,7 @@ namespace ConstructionManager
                         {
                             // A null or missing file name throws here, and the catch below then
                             // asks the user to pick a file instead.
-                            string spath = ((object)contractRow.Cells["FileName"].Value).ToString();
+                            string spath = contractRow.Cells["FileName"].Value.ToString();
                             // ProcessStartInfo with only a path opens the file with its associated
                             // program.
                             ProcessStartInfo procInfo = new ProcessStartInfo(spath);
@@ -244,10 +244,10 @@ namespace ConstructionManager
                         //*********************************************************
                         // Proposal Tab
                         //*********************************************************
-                        GridEXRow contractRow = this.ProposalGrid.GetRow();
+                        GridEXRow proposalRow = this.ProposalGrid.GetRow();
                         try
                         {
-                            string spath = ((object)contractRow.Cells["FileName"].Value).ToString();
+                            string spath = proposalRow.Cells["FileName"].Value.ToString();
                             ProcessStartInfo procInfo = new ProcessStartInfo(spath);
                             Process.Start(procInfo);
                             //Sets default association for path with files (ie .mpp shows microsoft project)
@@ -265,7 +265,7 @@ namespace ConstructionManager
                             int iKey = -1;
                             try
                             {
-                                iKey = (int)contractRow.Cells["ProposalKey"].Value;
+                                iKey = (int)proposalRow.Cells["ProposalKey"].Value;
                                 DataRow myrow = dsFactory.GetProposals().Tables["ConManProposals"].Rows.Find(iKey);
                                 myrow["FileName"] = strPath;
                                 this.ProposalGrid.UpdateData();
@@ -314,7 +314,7 @@ namespace ConstructionManager
                     else if (this.uipNavigatorBar.SelectedPanel == this.uipProposalsBar)
                     {
                         //Proposal Tab
-                        GridEXRow contractRow = this.ProposalGrid.GetRow();
+                        GridEXRow proposalRow = this.ProposalGrid.GetRow();
 
                         this.openFileDialog1.Filter = "All files (*.*)|*.*";
                         if (this.openFileDialog1.ShowDialog() != DialogResult.OK)
@@ -323,7 +323,7 @@ namespace ConstructionManager
                         int iKey = -1;
                         try
                         {
-                            iKey = (int)contractRow.Cells["ProposalKey"].Value;
+                            iKey = (int)proposalRow.Cells["ProposalKey"].Value;
                             DataRow myrow = dsFactory.GetProposals().Tables["ConManProposals"].Rows.Find(iKey);
                             myrow["FileName"] = strPath;
                             this.ProposalGrid.UpdateData();
