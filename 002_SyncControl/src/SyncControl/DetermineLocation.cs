@@ -12,7 +12,7 @@ namespace SyncControl
 	public class DetermineLocation : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.RadioButton DeviceRadioButton;
-		private System.Windows.Forms.GroupBox groupBox1;
+		private System.Windows.Forms.GroupBox Destination;
 		private System.Windows.Forms.RadioButton DesktopRadioButton;
 		private System.Windows.Forms.Button BackButton;
 		private System.Windows.Forms.Button ContinueButton;
@@ -63,14 +63,14 @@ namespace SyncControl
 		{
             System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(DetermineLocation));
             this.DeviceRadioButton = new System.Windows.Forms.RadioButton();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.Destination = new System.Windows.Forms.GroupBox();
             this.DesktopRadioButton = new System.Windows.Forms.RadioButton();
             this.BackButton = new System.Windows.Forms.Button();
             this.ContinueButton = new System.Windows.Forms.Button();
             this.DeviceType = new System.Windows.Forms.GroupBox();
             this.PocketPCButton = new System.Windows.Forms.RadioButton();
             this.PalmButton = new System.Windows.Forms.RadioButton();
-            this.groupBox1.SuspendLayout();
+            this.Destination.SuspendLayout();
             this.DeviceType.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -82,16 +82,16 @@ namespace SyncControl
             this.DeviceRadioButton.TabIndex = 0;
             this.DeviceRadioButton.Text = "Device";
             // 
-            // groupBox1
+            // Destination
             // 
-            this.groupBox1.Controls.Add(this.DesktopRadioButton);
-            this.groupBox1.Controls.Add(this.DeviceRadioButton);
-            this.groupBox1.Location = new System.Drawing.Point(24, 88);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(256, 64);
-            this.groupBox1.TabIndex = 1;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Where are you moving data to?";
+            this.Destination.Controls.Add(this.DesktopRadioButton);
+            this.Destination.Controls.Add(this.DeviceRadioButton);
+            this.Destination.Location = new System.Drawing.Point(24, 88);
+            this.Destination.Name = "Destination";
+            this.Destination.Size = new System.Drawing.Size(256, 64);
+            this.Destination.TabIndex = 1;
+            this.Destination.TabStop = false;
+            this.Destination.Text = "Where are you moving data to?";
             // 
             // DesktopRadioButton
             // 
@@ -154,12 +154,12 @@ namespace SyncControl
             this.Controls.Add(this.DeviceType);
             this.Controls.Add(this.ContinueButton);
             this.Controls.Add(this.BackButton);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.Destination);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "DetermineLocation";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Moving Data";
-            this.groupBox1.ResumeLayout(false);
+            this.Destination.ResumeLayout(false);
             this.DeviceType.ResumeLayout(false);
             this.ResumeLayout(false);
 
